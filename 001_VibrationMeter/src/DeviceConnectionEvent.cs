@@ -1,0 +1,11 @@
+/*
+ * Names the two connection changes: connected and disconnected.
+ */
+namespace VibrationMeter
+{
+    public enum DeviceConnectionEvent
+    {
+        Connected,
+        Disconnected
+    }
+}

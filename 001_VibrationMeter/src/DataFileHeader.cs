@@ -303,9 +303,9 @@ namespace VibrationMeter
     /// </summary>
     public static DataFileHeader CreateDefaultHeader()
     {
-      DataFileHeader fileHeader = new DataFileHeader(VMDateFormat.MMDDYYYY, VMTimeFormat._24hr, 120000L,
+      DataFileHeader fileHeader = new DataFileHeader(VMDateFormat.MMDDYYYY, VMTimeFormat.TwentyFourHourClock, 120000L,
                                                      VMLanguageType.English,
-                                                     VMOverallUnit.AccelerationRMSG, VMTemperatureUnit.Celcius,
+                                                     VMOverallUnit.AccelerationEnglishRMS, VMTemperatureUnit.Celsius,
                                                      VMBatteryType.Alkaline,
                                                      VMMaterialEmissivity.Paint, string.Empty, 0x00, 0, -1, 0);
 

@@ -69,7 +69,7 @@ namespace VibrationMeter
         /// </summary>
         public static string GetLockFilePath(string filePath)
         {
-            return string.Format("{0}\\DB.LCK", Path.GetDirectoryName(filePath));
+            return Path.Combine(Path.GetDirectoryName(filePath), "DB.LCK");
         }
 
         public static void CreateLockFile(string filePath)

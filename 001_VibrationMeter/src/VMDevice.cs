@@ -180,9 +180,10 @@ namespace VibrationMeter
             DeviceConnectionEventHandler handler = null;
             DriveInfo[] allDrives = DriveInfo.GetDrives();
             // IsReady is tested first because reading VolumeLabel on a drive that is not ready
-            // throws. Only drives carrying one of the two device labels count as present.
-            IEnumerable<DriveInfo> allSelmetraDrives = allDrives.Where(drv => drv.IsReady && ((drv.VolumeLabel == "F805_DEVDB") |
-                                                                                           (drv.VolumeLabel == "SNB_DEVDB")));
+            // throws. Only drives carrying one of the two device labels count as present. The label
+            // is the last segment of VolumeLabel, which on Linux is the mount path of the drive.
+            IEnumerable<DriveInfo> allSelmetraDrives = allDrives.Where(drv => drv.IsReady && ((Path.GetFileName(drv.VolumeLabel) == "F805_DEVDB") |
+                                                                                           (Path.GetFileName(drv.VolumeLabel) == "SNB_DEVDB")));
 
             // Find any device in the current device list that does not appear in the current full device list
             IEnumerable<VMDevice.SelmetraDriveInfo> newSelmetraDrives = curSelmetraDrives.Where(fd => !allSelmetraDrives.Any(d => d.Name == fd.DeviceDriveInfo.Name));
@@ -263,8 +264,8 @@ namespace VibrationMeter
         {
             DeviceConnectionEventHandler handler = null;
             DriveInfo[] allDrives = DriveInfo.GetDrives();
-            IEnumerable<DriveInfo> allSelmetraDrives = allDrives.Where(drv => drv.IsReady && ((drv.VolumeLabel == "F805_DEVDB") |
-                                                                                           (drv.VolumeLabel == "SNB_DEVDB")));
+            IEnumerable<DriveInfo> allSelmetraDrives = allDrives.Where(drv => drv.IsReady && ((Path.GetFileName(drv.VolumeLabel) == "F805_DEVDB") |
+                                                                                           (Path.GetFileName(drv.VolumeLabel) == "SNB_DEVDB")));
 
             // Find any device in the current full device list that is not in the current device list
             IEnumerable<DriveInfo> newSelmetraDrives = allSelmetraDrives.Where(d => !curSelmetraDrives.Any(fd => fd.DeviceDriveInfo.Name == d.Name));
@@ -274,13 +275,13 @@ namespace VibrationMeter
             // messages from adding duplicates.
             foreach (DriveInfo di in newSelmetraDrives)
             {
-                string mainDBfile = string.Format(@"{0}{1}", di.Name, "MAIN_DB.TXT");
+                string mainDBfile = Path.Combine(di.Name, "MAIN_DB.TXT");
                 // A labelled drive is accepted only if MAIN_DB.TXT exists at its root, for example
                 // "E:\MAIN_DB.TXT". That file's header supplies the stored serial number.
                 if (File.Exists(mainDBfile) == true)
                 {
                     System.Console.WriteLine("Device Arrived: {0}", di.Name);
-                    DataFileHeader header = DataFile.GetDataFileHeader(string.Format(@"{0}{1}", di.Name, "MAIN_DB.TXT"));
+                    DataFileHeader header = DataFile.GetDataFileHeader(mainDBfile);
                     SelmetraDriveInfo fdi = new SelmetraDriveInfo("Selmetra 805", header.DeviceSerialNumber, di);
                     // Added before notifying, so handlers that call the path check already find
                     // this drive.

@@ -4,7 +4,6 @@
  * description from that list. The collection type adds nothing to its generic base.
  */
 using System;
-using NationalInstruments.Common;
 
 namespace VibrationMeter
 {

@@ -35,14 +35,21 @@ namespace LogicNP.CryptoLicensing
             return false;
         }
 
+        /// <summary>Stores nothing.</summary>
+        public void Save()
+        {
+        }
+
         public LicenseStatus Status
         {
             get { return LicenseStatus.NotFound; }
         }
 
+        /// <summary>An entered code is taken and dropped: no code is ever accepted.</summary>
         public string LicenseCode
         {
             get { return string.Empty; }
+            set { }
         }
 
         public int MaxUsageDays

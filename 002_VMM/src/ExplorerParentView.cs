@@ -403,12 +403,12 @@ namespace VMM
 			// DriveInfo.Name is the drive root, such as "E:\", so this yields "E:\MAIN_DB.TXT". On
 			// arrival the file opens only if it exists. On removal the close is requested for the
 			// same path whether or not that file was opened.
-			string text = string.Format("{0}MAIN_DB.TXT", e.DeviceDriveInfo.Name);
-			if (e.ConnectionEvent == DeviceConnectionEvent.DeviceArrival && File.Exists(text))
+			string text = Path.Combine(e.DeviceDriveInfo.Name, "MAIN_DB.TXT");
+			if (e.ConnectionEvent == DeviceConnectionEvent.Connected && File.Exists(text))
 			{
 				Program.OpenDataFile(text, FileType.DataFile);
 			}
-			if (e.ConnectionEvent == DeviceConnectionEvent.DeviceRemoved)
+			if (e.ConnectionEvent == DeviceConnectionEvent.Disconnected)
 			{
 				Program.CloseDatabase(text);
 			}
@@ -482,6 +482,15 @@ namespace VMM
 			// The handler is attached to a static event on VMDevice, so device changes reach this
 			// form without any instance being passed around.
 			VMDevice.OnDeviceConnectionChanged += new VMDevice.DeviceConnectionEventHandler(this.OnDeviceConnectionChanged);
+			// Off Windows no WM_DEVICECHANGE arrives, so a timer passes the arrival (0x8000) and
+			// removal (0x8004) codes to VMDevice instead, which rescans the drives for each.
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				System.Windows.Forms.Timer deviceTimer = new System.Windows.Forms.Timer(this.components);
+				deviceTimer.Interval = 2000;
+				deviceTimer.Tick += delegate { VMDevice.ProcessDeviceChange(0x8000); VMDevice.ProcessDeviceChange(0x8004); };
+				deviceTimer.Start();
+			}
 			base.MdiChildActivate += new EventHandler(this.ExplorerParentView_MdiChildActivate);
 		}
 
@@ -543,7 +552,7 @@ namespace VMM
 				if (selmetraDriveInfo != null)
 				{
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-					string dbfilename = string.Format("{0}MAIN_DB.TXT", selmetraDriveInfo.DeviceDriveInfo.Name);
+					string dbfilename = Path.Combine(selmetraDriveInfo.DeviceDriveInfo.Name, "MAIN_DB.TXT");
 					Program.OpenDataFile(dbfilename, FileType.DataFile);
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
 				}
@@ -574,7 +583,7 @@ namespace VMM
 						// The chosen setup is written as setup.csv at the drive root, e.g.
 						// "E:\setup.csv". Cancelling the prompt returns null, which skips both the
 						// write and the message.
-						string filename = string.Format("{0}setup.csv", selmetraDriveInfo.DeviceDriveInfo.Name);
+						string filename = Path.Combine(selmetraDriveInfo.DeviceDriveInfo.Name, "setup.csv");
 						setupDatabase.SaveSetupFile(filename);
 						System.Windows.Forms.MessageBox.Show(this, "Upload Complete!", Application.ProductName, MessageBoxButtons.OK);
 					}

@@ -47,7 +47,7 @@ namespace VMM
         /// <summary>
         /// Used when no collection is available for the duplicate check. The category is chosen by
         /// looking up the machine's CategoryID in MachineCategorySetting.Settings. Any RPM value
-        /// other than GreaterThanSixHundred shows as the less-than option.
+        /// other than GreaterThan600rpm shows as the less-than option.
         /// </summary>
         public MachineDialog(VMMachine machine)
         {
@@ -62,7 +62,7 @@ namespace VMM
             this.comboBoxMachineCategory.DisplayMember = "Description";
             this.comboBoxMachineCategory.DataSource = MachineCategorySetting.Settings.ToList();
             this.comboBoxMachineCategory.SelectedItem = MachineCategorySetting.Settings[machine.CategoryID];
-            if (machine.RPM == VMRpmRange.GreaterThanSixHundred)
+            if (machine.RPM == VMRpmRange.GreaterThan600rpm)
             {
                 radioButtonGreaterThanSixHundred.Checked = true;
             }
@@ -97,7 +97,7 @@ namespace VMM
             this.comboBoxMachineCategory.DisplayMember = "Description";
             this.comboBoxMachineCategory.DataSource = MachineCategorySetting.Settings.ToList();
             this.comboBoxMachineCategory.SelectedItem = MachineCategorySetting.Settings[targetMachine.CategoryID];
-            if (targetMachine.RPM == VMRpmRange.GreaterThanSixHundred)
+            if (targetMachine.RPM == VMRpmRange.GreaterThan600rpm)
             {
                 radioButtonGreaterThanSixHundred.Checked = true;
             }
@@ -153,13 +153,13 @@ namespace VMM
                 machine.Description = textBoxDescription.Text;
             }
 
-            // An unchecked greater-than button means LessThanSixHundred, the same way the
+            // An unchecked greater-than button means LessThan600rpm, the same way the
             // constructors map any other RPM value.
             machine.CategoryID = ((MachineCategorySetting)this.comboBoxMachineCategory.SelectedItem).ID;
-            VMRpmRange rpm = VMRpmRange.LessThanSixHundred;
+            VMRpmRange rpm = VMRpmRange.LessThan600rpm;
             if (radioButtonGreaterThanSixHundred.Checked)
             {
-                rpm = VMRpmRange.GreaterThanSixHundred;
+                rpm = VMRpmRange.GreaterThan600rpm;
             }
             machine.RPM = rpm;
             this.DialogResult = DialogResult.OK;

@@ -617,7 +617,7 @@ namespace VMM
         /// collected by InsertMeasurementLocation. It therefore lands after the measurement pages
         /// and must come after all location inserts.
         /// </summary>
-        public void PublishReport(String reportFileName, FileFormat fileFormat)
+        internal void PublishReport(String reportFileName, FileFormat fileFormat)
         {
             // Check list mode has no definition, so it never gets an appendix.
             if (_reportDefinition != null && _reportDefinition.IncludeReferenceSection)
@@ -1359,7 +1359,7 @@ namespace VMM
                     // Velocity in English units, zero-to-peak, graded against the machine's
                     // category by the overall severity scale. It is shown to three decimals, so
                     // 0.1234 prints as 0.123.
-                    float fltVib = (float)meas.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.ZeroToPeak);
+                    float fltVib = (float)meas.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.Peak);
                     SeverityLevel vibSev = SelmetraOverallSeverityScale.Evaluate(fltVib, machine.CategoryID);
                     TableCellPattern vibCellPattern = this.GetVibrationCellPattern(vibSev);
                     vibCellPattern.Apply(cell);
@@ -1562,14 +1562,14 @@ namespace VMM
 
         /// <summary>
         /// Adds one category's criteria table to the given chain, with band limits read from the
-        /// overall severity scale for that category. Hermetic and None categories produce nothing
+        /// overall severity scale for that category. Unassigned and Unknown categories produce nothing
         /// here, though the caller still adds a gap after the empty chain.
         /// </summary>
         private void InsertVibrationSeverityTable(IChain section, VMMachineCategory machineCategory)
         {
             SeverityCriteriaLevels levels = SelmetraOverallSeverityScale.GetCriteraLevels(machineCategory);
-            if (machineCategory == VMMachineCategory.Hermetic 
-                || machineCategory == VMMachineCategory.None) 
+            if (machineCategory == VMMachineCategory.Unassigned 
+                || machineCategory == VMMachineCategory.Unknown) 
                 return;
             //
             // add title
@@ -1699,7 +1699,7 @@ namespace VMM
             TableCellPattern routeCellPattern;
             switch (severity)
             {
-                case SeverityLevel.None:
+                case SeverityLevel.NoMeasurement:
                     routeCellPattern = _cellPatternVibrationNoMeasurement;
                     break;
                 case SeverityLevel.Good:
@@ -1730,7 +1730,7 @@ namespace VMM
             Style routeTextStyle;
             switch (severity)
             {
-                case SeverityLevel.None:
+                case SeverityLevel.NoMeasurement:
                     routeTextStyle = _textStyleVibrationNoMeasurement;
                     break;
                 case SeverityLevel.Good:
@@ -1877,7 +1877,7 @@ namespace VMM
             TableCellPattern routeCellPattern;
             switch (severity)
             {
-                case SeverityLevel.None:
+                case SeverityLevel.NoMeasurement:
                     routeCellPattern = _cellPatternCrestFactorNoMeasurement;
                     break;
                 case SeverityLevel.Good:
@@ -1907,7 +1907,7 @@ namespace VMM
             Style routeTextStyle;
             switch (severity)
             {
-                case SeverityLevel.None:
+                case SeverityLevel.NoMeasurement:
                     routeTextStyle = _textStyleCrestFactorNoMeasurement;
                     break;
                 case SeverityLevel.Good:

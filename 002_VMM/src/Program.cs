@@ -1157,10 +1157,10 @@ namespace VMM
         internal static void CreateDefaultReportImages()
         {
             string evdaRiaImagesDirectory = Program.ExplorerApplicationImagesDirectory; 
-            string evdaRiaSystemsImagePath = string.Format("{0}\\EvdaRiaSystems.jpg", evdaRiaImagesDirectory);
+            string evdaRiaSystemsImagePath = string.Format("{0}\\BelriZa.jpg", evdaRiaImagesDirectory);
             if (!File.Exists(evdaRiaSystemsImagePath))
             {
-                System.Drawing.Bitmap bmp = VMM.Properties.Resources.EvdaRiaSystemsSmall;
+                System.Drawing.Bitmap bmp = VMM.Properties.Resources.BelriZaSmall;
                 bmp.Save(evdaRiaSystemsImagePath);
             }
 

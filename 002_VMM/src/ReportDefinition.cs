@@ -58,7 +58,7 @@ namespace VMM
         /// meaning to an empty filter.
         /// </summary>
         [DataMember] private List<SeverityLevel> _filterSeverityLevels = new List<SeverityLevel>();
-        [DataMember] private VMSortMachines _sortBy = VMSortMachines.ByNameIncreasing;
+        [DataMember] private VMSortMachines _sortBy = VMSortMachines.ByDescription;
         /// <summary>
         /// Defaults to true, so new definitions start with this exclusion switched on.
         /// </summary>

@@ -307,10 +307,10 @@ namespace VMM
             }
 
             // Severity Level
-            reportDef.FilterSeverityLevels.Add(SeverityLevel.LimitOne);
-            // Only LimitOne and LimitTwo pass the filter, so machines at Unknown, Good or Alert
+            reportDef.FilterSeverityLevels.Add(SeverityLevel.Unsatisfactory);
+            // Only Unsatisfactory and Unacceptable pass the filter, so machines at NoMeasurement, Good or Satisfactory
             // are left out of this report.
-            reportDef.FilterSeverityLevels.Add(SeverityLevel.LimitTwo);
+            reportDef.FilterSeverityLevels.Add(SeverityLevel.Unacceptable);
 
             reportDef.ShowInViewer = true;
 
@@ -377,11 +377,11 @@ namespace VMM
             }
 
             // Severity Level
-            reportDef.FilterSeverityLevels.Add(SeverityLevel.Unknown);
+            reportDef.FilterSeverityLevels.Add(SeverityLevel.NoMeasurement);
             reportDef.FilterSeverityLevels.Add(SeverityLevel.Good);
-            reportDef.FilterSeverityLevels.Add(SeverityLevel.Alert);
-            reportDef.FilterSeverityLevels.Add(SeverityLevel.LimitOne);
-            reportDef.FilterSeverityLevels.Add(SeverityLevel.LimitTwo);
+            reportDef.FilterSeverityLevels.Add(SeverityLevel.Satisfactory);
+            reportDef.FilterSeverityLevels.Add(SeverityLevel.Unsatisfactory);
+            reportDef.FilterSeverityLevels.Add(SeverityLevel.Unacceptable);
 
             reportDef.ShowInViewer = true;
 

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using VibrationMeter;
 using VMM.Properties;
-using VMDisplay;
 using NationalInstruments.UI;
 using System.IO;
 using Microsoft.VisualBasic.PowerPacks;

@@ -52,7 +52,7 @@ namespace VMM
                 _filterSeverityLevels.Add(s.ID);
             }
 
-            _sortBy = VMSortMachines.Original;
+            _sortBy = VMSortMachines.Route;
 
             // The route list must be filled first, because PopulateDatabaseListBox leaves out
             // descriptions already in it. The selection handler is attached only after both lists

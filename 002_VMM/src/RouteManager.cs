@@ -167,9 +167,8 @@ namespace VMM
             // that device rather than the one the route was built from.
             device.DeviceSerialNumber = fdi.DeviceSerialNumber;
 
-            // The drive name is joined with no separator, so it must already end in one, as a root
-            // such as E:\ does, giving E:\setup.csv.
-            string deviceFilePath = string.Format(@"{0}setup.csv", fdi.DeviceDriveInfo.Name);
+            // The file goes to the drive's root, e.g. E:\setup.csv.
+            string deviceFilePath = Path.Combine(fdi.DeviceDriveInfo.Name, "setup.csv");
             device.SaveSetupFile(deviceFilePath);
 
             string databaseName = Path.GetFileNameWithoutExtension(dbInfo.FileName);
@@ -190,7 +189,7 @@ namespace VMM
             VMDatabase device = VMDatabase.Create(filePath);
             device.DeviceSerialNumber = fdi.DeviceSerialNumber;
 
-            deviceFilePath = string.Format(@"{0}MAIN_DB.TXT", fdi.DeviceDriveInfo.Name);
+            deviceFilePath = Path.Combine(fdi.DeviceDriveInfo.Name, "MAIN_DB.TXT");
             // The main database file carries the route data, and the user's InvertRouteRPM setting
             // is passed through to the writer.
             DatabaseMapFile.SaveMainDatabaseFile(deviceFilePath, device, Properties.Settings.Default.InvertRouteRPM);
@@ -201,13 +200,13 @@ namespace VMM
             // The map is built from the same device object written just above, so both files
             // describe the same route.
             DatabaseMapFile map = new DatabaseMapFile(device);
-            deviceFilePath = string.Format(@"{0}DB_MAP.TXT", fdi.DeviceDriveInfo.Name);
+            deviceFilePath = Path.Combine(fdi.DeviceDriveInfo.Name, "DB_MAP.TXT");
             map.Save(deviceFilePath, true);
 
             if (UploadProgressValueCallback != null)
                 UploadProgressValueCallback(70);
 
-            deviceFilePath = string.Format(@"{0}DB_DELETEMAP.TXT", fdi.DeviceDriveInfo.Name);
+            deviceFilePath = Path.Combine(fdi.DeviceDriveInfo.Name, "DB_DELETEMAP.TXT");
             // The delete map is written last of the three files; IsSelmetraConnectMeter looks for
             // it and DB_MAP.TXT, so the drive is detected the same way on the next upload.
             DatabaseMapFile.SaveDeleteMapFile(deviceFilePath, true);
@@ -226,8 +225,8 @@ namespace VMM
         /// </summary>
         private static bool IsSelmetraConnectMeter(VMDevice.SelmetraDriveInfo fdi)
         {
-            string deviceFilePath = string.Format(@"{0}DB_MAP.TXT", fdi.DeviceDriveInfo.Name);
-            string deviceDeleteFilePath = string.Format(@"{0}DB_DELETEMAP.TXT", fdi.DeviceDriveInfo.Name);
+            string deviceFilePath = Path.Combine(fdi.DeviceDriveInfo.Name, "DB_MAP.TXT");
+            string deviceDeleteFilePath = Path.Combine(fdi.DeviceDriveInfo.Name, "DB_DELETEMAP.TXT");
 
             if (File.Exists(deviceFilePath) && File.Exists(deviceDeleteFilePath))
                 return true;

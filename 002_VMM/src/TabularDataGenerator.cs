@@ -151,7 +151,7 @@ namespace VMM
                 newRow["Measurement Date"] = measurement.TimeStamp;
 
                 // vibration column
-                newRow[sVibrationLabel] = measurement.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.Imperial, VMAmplitudeScale.Peak);
+                newRow[sVibrationLabel] = measurement.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.Peak);
 
                 // crest factor column
                 newRow[sCrestFactorPlusLabel] = measurement.CrestFactorPlus;
@@ -235,7 +235,7 @@ namespace VMM
                     // peak velocity in imperial units to match the in/s pk header.
                     dataRows.Add(new object[] {
                         meas.TimeStamp,
-                        meas.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.Imperial, VMAmplitudeScale.Peak),
+                        meas.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.Peak),
                         meas.CrestFactorPlus,
                         temperatureValue });
                 }

@@ -221,7 +221,7 @@ namespace VMM
         {
             // Advances only on a connection event at step 1. On a 32-bit system Next is disabled
             // at that step and Eject does not advance, so this event is the forward path there.
-            if (e.ConnectionEvent == DeviceConnectionEvent.DeviceConnected && _step == STEP_DISCONNECT_USB)
+            if (e.ConnectionEvent == DeviceConnectionEvent.Connected && _step == STEP_DISCONNECT_USB)
                 Next();
         }
 
@@ -321,8 +321,8 @@ namespace VMM
 
         private void SendSetupFile()
         {
-            // No separator is added here: for a drive name of E:\ the path becomes E:\setup.csv.
-            string sFilePath = string.Format("{0}setup.csv", _fdi.DeviceDriveInfo.Name);
+            // For a drive name of E:\ the path becomes E:\setup.csv.
+            string sFilePath = System.IO.Path.Combine(_fdi.DeviceDriveInfo.Name, "setup.csv");
             _vmDatabase.SaveSetupFile(sFilePath);
         }
     }

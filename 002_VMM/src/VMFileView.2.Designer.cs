@@ -258,7 +258,7 @@ namespace VMM {
 
                 if ((object.ReferenceEquals(location, null) == false)) {
                     // sort the table ...
-                    if (Options.TableSortOrder == TableMeasurementDateSortOrder.OldestToNewest) {
+                    if (Options.TableSortOrder == TableSortOrder.Ascending) {
                         this.ugridTabularData.DisplayLayout.Bands[0].Columns["Measurement Date"].SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Ascending;
                     }
                     else {
@@ -271,7 +271,7 @@ namespace VMM {
 
                         foreach (Infragistics.Win.UltraWinGrid.UltraGridChildBand childBand in row.ChildBands) {
                             // sort all the child tables ...
-                            if (Options.TableSortOrder == TableMeasurementDateSortOrder.OldestToNewest) {
+                            if (Options.TableSortOrder == TableSortOrder.Ascending) {
                                 this.ugridTabularData.DisplayLayout.Bands[childBand.Key].Columns["Measurement Date"].SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Ascending;
                             }
                             else {
@@ -360,13 +360,13 @@ namespace VMM {
                 case VibrationMeter.SeverityLevel.Good:
                     outColor = System.Drawing.Color.Green;
                     break;
-                case VibrationMeter.SeverityLevel.Acceptable:
+                case VibrationMeter.SeverityLevel.Satisfactory:
                     outColor = System.Drawing.Color.Yellow;
                     break;
-                case VibrationMeter.SeverityLevel.Unacceptable:
+                case VibrationMeter.SeverityLevel.Unsatisfactory:
                     outColor = System.Drawing.Color.Orange;
                     break;
-                case VibrationMeter.SeverityLevel.Alarm:
+                case VibrationMeter.SeverityLevel.Unacceptable:
                     outColor = System.Drawing.Color.Red;
                     break;
             }

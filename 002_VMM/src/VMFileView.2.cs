@@ -19,7 +19,6 @@ using VibrationMeter;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
-using Microsoft.VisualBasic.PowerPacks.Printing;
 
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinToolbars;
@@ -126,7 +125,7 @@ namespace VMM
             }
         }
 
-        private VMSortMachines _sortBy = VMSortMachines.ByDescriptionAscending;
+        private VMSortMachines _sortBy = VMSortMachines.ByDescription;
         /// <summary>
         /// The tree and graph layout are rebuilt only when a different enum value is assigned;
         /// assigning the current value does nothing.
@@ -213,7 +212,7 @@ namespace VMM
                         SortBySetting.Settings[index].Description);
             }            
             // Index 1 is selected before the handler is attached, so _sortBy keeps its field
-            // default of ByDescriptionAscending at this point.
+            // default of ByDescription at this point.
             _uwtbComboSortBy.SelectedIndex = 1;
             _uwtbComboSortBy.ToolValueChanged += new ToolEventHandler(uwtbComboSortBy_ToolValueChanged);
 
@@ -773,7 +772,7 @@ namespace VMM
         }
        
         /// <summary>
-        /// The new machine starts with the Centrifugal category and the Rpm_5000_LT range. It joins
+        /// The new machine starts with the Unassigned category and the LessThan600rpm range. It joins
         /// the database only when the dialog returns OK, and that Add raises CollectionChanged,
         /// which adds its tree node and selects it.
         /// </summary>
@@ -781,7 +780,7 @@ namespace VMM
         {
             string name = GetNextMachineName();
             VMMachine machine = new VMMachine(
-                name, VMMachineCategory.Centrifugal, VMRpmRange.Rpm_5000_LT);
+                name, VMMachineCategory.Unassigned, VMRpmRange.LessThan600rpm);
             
             
             MachineDialog machineDialog = new MachineDialog(machine, vmDataBase.Machines);            

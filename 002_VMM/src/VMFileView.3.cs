@@ -413,9 +413,9 @@ namespace VMM
             double min = Options.VibrationGraphYMin;
             double max = Options.VibrationGraphYMax;
 
-            // Auto scaling is skipped for CEMachineCategory1 and CEMachineCategory2 and for empty
+            // Auto scaling is skipped for the Unknown and Unassigned categories and for empty
             // data. Those cases keep the configured minimum and maximum.
-            if( Options.VibrationGraphYScaleMode == YAxisScaleMode.Auto && yValues.Length != 0 && machineCategory != VMMachineCategory.CEMachineCategory1 && machineCategory != VMMachineCategory.CEMachineCategory2 ) {
+            if( Options.VibrationGraphYScaleMode == YAxisScaleMode.Auto && yValues.Length != 0 && machineCategory != VMMachineCategory.Unknown && machineCategory != VMMachineCategory.Unassigned ) {
                 min = 0;		// not to be used in autoscale mode!
                 // Sorting in descending order and taking the first element gives the largest
                 // reading. FirstOrDefault cannot see an empty array here because of the length

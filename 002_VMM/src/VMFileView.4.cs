@@ -20,7 +20,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinToolbars;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using VibrationMeter;
 using Report = Infragistics.Documents.Reports.Report;
 
@@ -238,7 +237,7 @@ namespace VMM
                     CreatePDFXPSReport(reportDef, reportFileName, Report.FileFormat.XPS);
                     break;
                 case ".TXT":
-                    CreatePDFXPSReport(reportDef, reportFileName, Report.FileFormat.TextData);
+                    CreatePDFXPSReport(reportDef, reportFileName, Report.FileFormat.PlainText);
                     break;
                 case ".DOCX":
                     CreateDOCXReport(reportDef, reportFileName);
@@ -249,12 +248,12 @@ namespace VMM
         }
 
         /// <summary>
-        /// Route reports always sort by machine and leave the view's filters as they are. Otherwise
+        /// Route reports always keep the route order of the machines and leave the view's filters as they are. Otherwise
         /// the extension dispatch works as in the report-definition overload.
         /// </summary>
         public void GenerateReport(Assignment routeAssignement, string reportFileName)
         {
-            SortBy = VMSortMachines.Machines;
+            SortBy = VMSortMachines.Route;
             string ext = Path.GetExtension(reportFileName).ToUpper();
 
             switch (ext)
@@ -266,7 +265,7 @@ namespace VMM
                     CreatePDFXPSReport(routeAssignement, reportFileName, Report.FileFormat.XPS);
                     break;
                 case ".TXT":
-                    CreatePDFXPSReport(routeAssignement, reportFileName, Report.FileFormat.TextData);
+                    CreatePDFXPSReport(routeAssignement, reportFileName, Report.FileFormat.PlainText);
                     break;
                 case ".DOCX":
                     CreateDOCXReport(routeAssignement, reportFileName);

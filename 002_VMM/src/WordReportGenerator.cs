@@ -1187,7 +1187,7 @@ namespace VMM
 
 
                     // Added to Vibration row
-                    float vibrationValue = (float)m.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.Linear);
+                    float vibrationValue = (float)m.GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.Peak);
                     // Vibration severity depends on the machine's category, so the same reading
                     // can be coloured differently on different machines.
                     SeverityLevel vibrationSeverity = SelmetraOverallSeverityScale.Evaluate(vibrationValue, machine.CategoryID);
@@ -1498,14 +1498,14 @@ namespace VMM
                 // Loop thru all machine categories
                 foreach (MachineCategorySetting machCat in _machineCategories)
                 {
-                    // Do not include eUnknownMachineCategory & eMulti category.
+                    // Do not include the Unknown & Unassigned categories.
                     if ((machCat.ID != VMMachineCategory.Unknown) &&
-                        (machCat.ID != VMMachineCategory.Multiple))
+                        (machCat.ID != VMMachineCategory.Unassigned))
                     {                       
                         // Create paragraph
                         Paragraph pTitleD = _docReport.ContentBlocks.AddParagraph();
                         // The list was sorted with CompareCategoriesByDescription, so category
-                        // tables appear in that order. Unknown and Multiple categories are skipped
+                        // tables appear in that order. Unknown and Unassigned categories are skipped
                         // before any spacer is written.
                         pTitleD.Properties.LeftIndent = 0f;
                         pTitleD.Properties.Alignment = ParagraphAlignment.Left;
@@ -1555,7 +1555,7 @@ namespace VMM
 
         /// <summary>
         /// Writes a subtitle naming the category and a five-row table of severity bands, highest
-        /// band first. For Unknown and Multiple categories it returns null without writing
+        /// band first. For Unknown and Unassigned categories it returns null without writing
         /// anything.
         /// </summary>
         private Table InsertVibrationSeverityTable(VMMachineCategory machineCategory,
@@ -1565,7 +1565,7 @@ namespace VMM
             SeverityCriteriaLevels severityLevels = SelmetraOverallSeverityScale.GetCriteraLevels(machineCategory);
 
             if ((machineCategory == VMMachineCategory.Unknown) ||
-                (machineCategory == VMMachineCategory.Multiple))
+                (machineCategory == VMMachineCategory.Unassigned))
             {
                 return null;
             }

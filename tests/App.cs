@@ -33,7 +33,8 @@ public static class App
 
     public static string Root { get; private set; }
 
-    /// <summary>Starts the program once and waits until its main window is up, past the licence check.</summary>
+    /// <summary>Starts the program once and waits until its main window is up, past the licence check
+    /// (which, refused, always ends with the licence dialog).</summary>
     public static void Start()
     {
         lock (gate)
@@ -59,7 +60,7 @@ public static class App
             ui.Start();
         }
         WaitFor(() => Program.MdiMain != null && Program.MdiMain.IsHandleCreated && Program.ReportDefinitions != null
-                      && Do(() => Program.MdiMain.Visible && Application.OpenForms.Count == 1));
+                      && Do(() => Program.MdiMain.Visible && Application.OpenForms.Count == 1 && Modals.Contains("LicenseAndSupport")));
         lock (gate)
         {
             StartupModals = new List<string>(Modals);
@@ -103,6 +104,27 @@ public static class App
             if (!(f is T)) return false;
             fill((T)f);
             if (f.Visible && f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.OK;
+            return true;
+        });
+    }
+
+    /// <summary>Queues an answer for the next open or save file dialog: it types the path as the file name and accepts.</summary>
+    public static void AnswerFile(string path)
+    {
+        Answer(f =>
+        {
+            if (!(f.GetType().FullName ?? "").Contains("DialogForm")) return false;
+            f.BeginInvoke(new Action(() =>
+            {
+                List<Control> all = new List<Control>();
+                for (int i = 0; i < all.Count + 1; i++)
+                    foreach (Control c in (i == 0 ? f : all[i - 1]).Controls) all.Add(c);
+                Control name = all.Find(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                Control accept = all.Find(c => c is Button && (c.Text.Replace("&", "") == "Open" || c.Text.Replace("&", "") == "Save"));
+                if (name == null || accept == null) { f.DialogResult = DialogResult.Cancel; throw new InvalidOperationException("not a file dialog"); }
+                name.Text = path;
+                ((Button)accept).PerformClick();
+            }));
             return true;
         });
     }

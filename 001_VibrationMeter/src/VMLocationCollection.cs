@@ -25,6 +25,16 @@ namespace VibrationMeter
         {
         }
 
+        /// <summary>
+        /// ParentCollection is not serialized, so the locations of a machine copied through the
+        /// clipboard are linked back here, or renaming one would not rekey it.
+        /// </summary>
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext context)
+        {
+            foreach (VMLocation location in this) location.ParentCollection = this;
+        }
+
         // ---------------------------------------------------------------------
         // |                                                                   |
         // |                        KeyedCollection<key, value>                |

@@ -113,7 +113,8 @@ namespace VMM
         /// <summary>
         /// A subfolder named Pump becomes a DatabaseInformation named Pump for that folder. It is
         /// listed only if its FilePath exists, so folders without a database file are skipped. Only
-        /// direct subfolders are scanned, not nested ones.
+        /// direct subfolders are scanned, not nested ones. The folder is joined to the root as
+        /// CreateNewDatabaseFolder joins it, so both give the same FilePath, the open databases' key.
         /// </summary>
         internal static DatabaseInformationCollection GetDatabaseInformationItems(string dbRootFolder)
         {
@@ -122,7 +123,7 @@ namespace VMM
             foreach (string dbFolder in Directory.EnumerateDirectories(dbRootFolder))
             {
                 string name = Path.GetFileName(dbFolder);
-                DatabaseInformation dbInfo = new DatabaseInformation(name, dbFolder);
+                DatabaseInformation dbInfo = new DatabaseInformation(name, dbRootFolder + "\\" + name);
                 if (File.Exists(dbInfo.FilePath))
                 {
                     dbInfos.Add(dbInfo); 
@@ -193,9 +194,9 @@ namespace VMM
         internal static DatabaseInformation ImportAsDatabase(string newDatabaseName, string sourceDataFile)
         {
             DatabaseInformation newDbInfo = CreateNewDatabaseFolder(newDatabaseName);
-            // The target is the folder, the database name and .edb, so Pump in Data\Pump gives
-            // Data\Pump\Pump.edb.
-            string targetPath = newDbInfo.DatabaseFolder + "\\" + newDbInfo.Name + ".edb";
+            // The target is the new database's FilePath, so Pump in Data\Pump gives
+            // Data\Pump\Pump.EDB.
+            string targetPath = newDbInfo.FilePath;
             VMDatabase db = VMDatabase.Create(sourceDataFile);
             // The imported copy carries no device serial number, whatever the source file held.
             db.DeviceSerialNumber = string.Empty;

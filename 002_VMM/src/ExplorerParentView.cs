@@ -610,7 +610,7 @@ namespace VMM
 			case "Help":
 			{
 				// Help is a local HTML file under the application's startup folder.
-				string url = Application.StartupPath + "\\help\\index.html";
+				string url = System.IO.Path.Combine(Application.StartupPath, "help", "index.html");
 				Program.ShowWeb(url);
 				break;
 			}

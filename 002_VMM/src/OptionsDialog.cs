@@ -191,7 +191,10 @@ namespace VMM
 
             this.comboBoxReportDefinitions.DisplayMember = "Description";
             this.comboBoxReportDefinitions.DataSource = Program.ReportDefinitions;
-            this.comboBoxReportDefinitions.SelectedItem = Options.DefaultReportDefinition;
+            // The combo holds ReportDefinition objects, so the stored description is looked up;
+            // one not in the list leaves the first definition selected.
+            if (Program.ReportDefinitions.Contains(Options.DefaultReportDefinition ?? string.Empty))
+                this.comboBoxReportDefinitions.SelectedItem = Program.ReportDefinitions[Options.DefaultReportDefinition];
 
 
             // The sort-order combo's group is hidden, but its list is bound so that the stored
@@ -445,29 +448,29 @@ namespace VMM
         }
 
         /// <summary>
-        /// Checks that each Y-axis minimum does not exceed its maximum and shows one message box
-        /// when a check fails. Equal bounds pass: min 5 with max 5 is accepted, while min 6 with
-        /// max 5 fails. Each failing check overwrites errMessage, so when several fail, only the
-        /// last one (Crest Factor) is reported.
+        /// Checks that each Y-axis minimum is below its maximum and shows one message box when a
+        /// check fails: min 5 with max 5 fails, as does min 6 with max 5. Each failing check
+        /// overwrites errMessage, so when several fail, only the last one (Crest Factor) is
+        /// reported.
         /// </summary>
         private bool IsSettingsValid()
         {
             string errMessage = string.Empty;
 
             // Compare Maximum and Minimum values of Vibration Y Axis range
-            if (this.numEditVibYAxisMin.Value > this.numEditVibYAxisMax.Value)
+            if (this.numEditVibYAxisMin.Value >= this.numEditVibYAxisMax.Value)
             {
                 errMessage = "Vibration Y Axis\nMinimum scale value must be less than maximumu scale value.";
             }
 
             // Compare Maximum and Minimum values of Temperature Y Axis range
-            if (this.numEditTemperatureYAxisMin.Value > this.numEditTemperatureYAxisMax.Value)
+            if (this.numEditTemperatureYAxisMin.Value >= this.numEditTemperatureYAxisMax.Value)
             {
                 errMessage = "Temperature Y Axis\nMinimum scale value must be less than maximumu scale value.";
             }
 
             // Compare Maximum and Minimum values of Crest Factor+ Y Axis range
-            if (this.numEditCFYAxisMin.Value > this.numEditCFYAxisMax.Value)
+            if (this.numEditCFYAxisMin.Value >= this.numEditCFYAxisMax.Value)
             {
                 errMessage = "Crest Factor Y Axis\nMinimum scale value must be less than maximumu scale value.";
             }

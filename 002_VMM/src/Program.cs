@@ -361,11 +361,13 @@ namespace VMM
                                         vmTargetDatabase.SaveDataFile(vmTargetDatabase.FilePath, true);
                                         if (view.AddOffRouteAssetsToRouteEnabled)
                                         {
-                                            // Off-route assets reach the route database by
-                                            // importing off-route setups alone, which is the flag
-                                            // pattern false, false, true, false.
+                                            // Off-route assets reach the route database as
+                                            // off-route setups with their locations (the flag
+                                            // pattern false, true, true, false); the route is saved
+                                            // without readings, as routes are.
                                             VMDatabase vmRouteDatabase = assignment.GetRouteDatabase();
-                                            VMDatabase.ImportMeasurementData(databaseFromMeter, vmRouteDatabase, false, false, true, false);
+                                            VMDatabase.ImportMeasurementData(databaseFromMeter, vmRouteDatabase, false, true, true, false);
+                                            vmRouteDatabase.SaveDataFile(vmRouteDatabase.FilePath, false);
                                         }
                                         if (view.ClearRouteAssignementEnabled)
                                         {
@@ -918,19 +920,20 @@ namespace VMM
                 // A temporary VMFileView renders the report. It is not an MDI child. Manual start
                 // position makes Location take effect, and 20000,20000 lies beyond normal screen
                 // space, so the form is shown for GenerateReport without being seen and then
-                // closed.
+                // disposed. It is not closed: closing runs FormClosing, which would unregister the
+                // database and delete its lock while the user's own view of it is still open.
                 VMFileView viewer = new VMFileView(vmDatabase, Options.DefaultReportDefinition, FileType.DataFile);
                 viewer.StartPosition = FormStartPosition.Manual;
                 viewer.Location = new System.Drawing.Point(20000, 20000);
                 viewer.Show();
                 viewer.GenerateReport(rptDef, sfd.FileName);
-                viewer.Close();
+                viewer.Dispose();
 
-                // Process.Start opens the file with the program associated with its extension.
+                // OpenInViewer opens the file with the program associated with its extension.
                 // Otherwise only a confirmation is shown.
                 if (rptDef.ShowInViewer)
                 {
-                    Process.Start(sfd.FileName);
+                    OpenInViewer(sfd.FileName);
                     return;
                 }
 
@@ -939,22 +942,37 @@ namespace VMM
             }
         }
 
+        /// <summary>
+        /// Hands a finished report to the desktop's viewer program. Off Windows, Mono's shell
+        /// execute refuses a document that is not executable ("Access denied") instead of passing
+        /// it on, so there the file goes to xdg-open.
+        /// </summary>
+        internal static void OpenInViewer(string fileName)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                Process.Start(fileName);
+            else
+                Process.Start("xdg-open", string.Format("\"{0}\"", fileName));
+        }
+
         public static void PromptCreateRouteChecklistReport(DatabaseInformation dbInfo, string routeName, bool showInViewer)
         {
 
             // Looks up the assignment by database name and route name. Without one, a stand-alone
-            // assignment marked as cleared is built so the checklist can still be drawn.
-            Assignment assignment = RouteManager.GetAssignmentForRoute(dbInfo.Name, routeName);
+            // assignment marked as cleared is built so the checklist can still be drawn. The bare
+            // name is used, as uploads record it: Name adds " (LOCKED)" while the database is open.
+            string databaseName = Path.GetFileNameWithoutExtension(dbInfo.FileName);
+            Assignment assignment = RouteManager.GetAssignmentForRoute(databaseName, routeName);
             if (assignment == null)
             {
-                assignment = new Assignment("Not Assigned", dbInfo.Name, routeName, DateTime.Now);
+                assignment = new Assignment("Not Assigned", databaseName, routeName, DateTime.Now);
                 assignment.IsCleared = true;
             }
 
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.InitialDirectory = Options.DefaultReportFolder;
             sfd.Filter = "PDF Document (*.pdf)|*.pdf|XPS Document (*.xps)|*.xps|Word Document (*.docx)|*.docx|All Files (*.*)|*.*";
-            sfd.FilterIndex = 1;
+            sfd.FilterIndex = (int)Options.DefaultCheckListFileFormat + 1;
             // For database Plant, route Line1 and serial 12345, the suggested name is Plant-Line1
             // (805 SN 12345).
             sfd.FileName = string.Format("{0}-{1} (805 SN {2})", assignment.DatabaseName, assignment.RouteName, assignment.SerialNumber);
@@ -977,7 +995,7 @@ namespace VMM
 
                 if (showInViewer)
                 {
-                    Process.Start(sfd.FileName);
+                    OpenInViewer(sfd.FileName);
                     return;
                 }
 
@@ -1058,17 +1076,14 @@ namespace VMM
 
 
         /// <summary>
-        /// UseShellExecute hands the URL to the shell's default handler. A failure is only written
+        /// OpenInViewer hands the URL to the shell's default handler. A failure is only written
         /// to the console, so the user sees nothing.
         /// </summary>
         public static void ShowWeb(string url)
         {
-            System.Diagnostics.Process process = new System.Diagnostics.Process();
             try
             {
-                process.StartInfo.UseShellExecute = true;
-                process.StartInfo.FileName = url;
-                process.Start();
+                OpenInViewer(url);
             }
             catch (Exception ex)
             {
@@ -1104,7 +1119,7 @@ namespace VMM
             get
             {
                 string specialFolderCommonApplicationData = Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData);
-                string evdaRiaDirectory = string.Format("{0}\\EvdaRia Systems", specialFolderCommonApplicationData);
+                string evdaRiaDirectory = Path.Combine(specialFolderCommonApplicationData, "EvdaRia Systems");
                 if (!Directory.Exists(evdaRiaDirectory))
                 {
                     Directory.CreateDirectory(evdaRiaDirectory);
@@ -1122,7 +1137,7 @@ namespace VMM
             get
             {
                 string evdaRiaApplicationDataDirectory = Program.EvdaRiaSystemsApplicationDataDirectory;
-                string evdaRiaDirectory = string.Format("{0}\\{1}", evdaRiaApplicationDataDirectory, Application.ProductName);
+                string evdaRiaDirectory = Path.Combine(evdaRiaApplicationDataDirectory, Application.ProductName);
                 if (!Directory.Exists(evdaRiaDirectory))
                 {
                     Directory.CreateDirectory(evdaRiaDirectory);
@@ -1140,7 +1155,7 @@ namespace VMM
             get
             {
                 string evdaRiaApplicationDataDirectory = Program.ExplorerApplicationDataDirectory;
-                string evdaRiaImagesDirectory = string.Format("{0}\\Images", evdaRiaApplicationDataDirectory);
+                string evdaRiaImagesDirectory = Path.Combine(evdaRiaApplicationDataDirectory, "Images");
                 if (!Directory.Exists(evdaRiaImagesDirectory))
                 {
                     Directory.CreateDirectory(evdaRiaImagesDirectory);
@@ -1157,14 +1172,14 @@ namespace VMM
         internal static void CreateDefaultReportImages()
         {
             string evdaRiaImagesDirectory = Program.ExplorerApplicationImagesDirectory; 
-            string evdaRiaSystemsImagePath = string.Format("{0}\\BelriZa.jpg", evdaRiaImagesDirectory);
+            string evdaRiaSystemsImagePath = Path.Combine(evdaRiaImagesDirectory, "BelriZa.jpg");
             if (!File.Exists(evdaRiaSystemsImagePath))
             {
                 System.Drawing.Bitmap bmp = VMM.Properties.Resources.BelriZaSmall;
                 bmp.Save(evdaRiaSystemsImagePath);
             }
 
-            string appleImagePath = string.Format("{0}\\Apple.jpg", evdaRiaImagesDirectory);
+            string appleImagePath = Path.Combine(evdaRiaImagesDirectory, "Apple.jpg");
             if (!File.Exists(appleImagePath))
             {
                 System.Drawing.Bitmap bmp = VMM.Properties.Resources.Apple;
@@ -1203,7 +1218,7 @@ namespace VMM
         {
 
             string newRouteName = string.Empty;
-            RouteNameView view = new RouteNameView();
+            RouteNameView view = new RouteNameView(dbInfo);
             DialogResult result = view.ShowDialog(mdiMain);
             if (result == DialogResult.OK)
             {

@@ -267,7 +267,7 @@ namespace VMM
             reportDef.ServiceProvider.Telephone = "(555) 555-0100";
             reportDef.ServiceProvider.Fax = "(555) 555-0101";
             reportDef.ServiceProvider.WebSite = "www.BelriZa.example";
-            reportDef.ServiceProvider.Logo = string.Format("{0}\\BelriZa.jpg", Program.ExplorerApplicationImagesDirectory);
+            reportDef.ServiceProvider.Logo = Path.Combine(Program.ExplorerApplicationImagesDirectory, "BelriZa.jpg");
 
             reportDef.ClientInformation.CompanyName = "Apple Jack's Cider";
             reportDef.ClientInformation.AddressOne = "123 Ciderpress Lane";
@@ -278,7 +278,7 @@ namespace VMM
             reportDef.ClientInformation.Telephone = "(630) 555-1212";
             reportDef.ClientInformation.Fax = "(630) 555-1213";
             reportDef.ClientInformation.WebSite = "www.AppleJacksCider.example";
-            reportDef.ClientInformation.Logo = string.Format("{0}\\Apple.jpg", Program.ExplorerApplicationImagesDirectory);
+            reportDef.ClientInformation.Logo = Path.Combine(Program.ExplorerApplicationImagesDirectory, "Apple.jpg");
 
             reportDef.Title = "Vibration Analysis Report";
             reportDef.SubTitle = "Cider House Fill Pumps";
@@ -337,7 +337,7 @@ namespace VMM
             reportDef.ServiceProvider.Telephone = "(555) 555-0100";
             reportDef.ServiceProvider.Fax = "(555) 555-0101";
             reportDef.ServiceProvider.WebSite = "www.BelriZa.example";
-            reportDef.ServiceProvider.Logo = string.Format("{0}\\BelriZa.jpg", Program.ExplorerApplicationImagesDirectory);
+            reportDef.ServiceProvider.Logo = Path.Combine(Program.ExplorerApplicationImagesDirectory, "BelriZa.jpg");
 
             reportDef.ClientInformation.CompanyName = "Apple Jack's Cider";
             reportDef.ClientInformation.AddressOne = "123 Ciderpress Lane";
@@ -348,7 +348,7 @@ namespace VMM
             reportDef.ClientInformation.Telephone = "(630) 555-1212";
             reportDef.ClientInformation.Fax = "(630) 555-1213";
             reportDef.ClientInformation.WebSite = "www.AppleJacksCider.example";
-            reportDef.ClientInformation.Logo = string.Format("{0}\\Apple.jpg", Program.ExplorerApplicationImagesDirectory);
+            reportDef.ClientInformation.Logo = Path.Combine(Program.ExplorerApplicationImagesDirectory, "Apple.jpg");
 
             reportDef.Title = "Vibration Analysis Report";
             reportDef.SubTitle = "All Assets - By Severity";

@@ -140,7 +140,7 @@ namespace VMM
             if (includesIllegalChar)
             {
                 MessageBox.Show(this, string.Format("The following characters are not allowed in the report name: {0}\nPlease revise the report name.",
-                                                     illegalChars, Application.ProductName));
+                                                     illegalChars), Application.ProductName);
                 return false;
             }
 
@@ -892,9 +892,9 @@ namespace VMM
         }
 
         /// <summary>
-        /// Because buttonOK has DialogResult OK, the button sets the form's DialogResult before
-        /// this handler runs. Each rejection sets it back to None so the modal dialog stays open,
-        /// and Close at the end finishes with OK.
+        /// buttonOK sets no DialogResult of its own: once a modal form's DialogResult is set, Mono
+        /// closes it even if it is set back to None, so a rejection would close the dialog. Each
+        /// rejection keeps it at None so the modal dialog stays open, and the end sets OK.
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
@@ -940,7 +940,7 @@ namespace VMM
             acceptCrestFactorTabPage();
             acceptTemperatureTabPage();
 
-            Close();
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -2035,7 +2035,6 @@ partial class ReportDefinitionEditor
 		// 
 		// buttonOK
 		// 
-		this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.buttonOK.Location = new System.Drawing.Point(681, 405);
 		this.buttonOK.Name = "buttonOK";
 		this.buttonOK.Size = new System.Drawing.Size(91, 27);

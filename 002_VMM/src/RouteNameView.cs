@@ -1,6 +1,7 @@
 /*
- * Asks for the name of a new route in a database. OK is refused while the name is empty or holds a
- * character a file name cannot hold.
+ * Asks for the name of a new route in a database. OK is refused while the name is empty, holds a
+ * character a file name cannot hold, or names a route the database already has, because saving or
+ * copying over it would replace that route.
  */
 using System;
 using System.IO;
@@ -15,9 +16,12 @@ namespace VMM
             get { return textBoxRouteName.Text.Trim(); }
         }
 
-        public RouteNameView()
+        private DatabaseInformation _dbInfo;
+
+        public RouteNameView(DatabaseInformation dbInfo)
         {
             InitializeComponent();
+            _dbInfo = dbInfo;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -26,6 +30,10 @@ namespace VMM
             if (!PromptNewDatabaseName.IsValidName(this.RouteName))
             {
                 message = "Please enter a route name that is not empty and contains none of these characters:\n\\ / : * ? \" < > |";
+            }
+            else if (File.Exists(string.Format(@"{0}\{1}.ESU", _dbInfo.RouteFolder, this.RouteName)))
+            {
+                message = string.Format("A route named {0} already exists.\nPlease try a different name.", this.RouteName);
             }
             if (message != string.Empty)
             {

@@ -245,7 +245,7 @@ namespace VMM
                 foreach (string routeName in dbInfo.Routes)
                 {
                     var li = new ListViewItem(routeName);
-                    var assignment = RouteManager.GetAssignmentForRoute(dbInfo.Name, routeName);
+                    var assignment = RouteManager.GetAssignmentForRoute(System.IO.Path.GetFileNameWithoutExtension(dbInfo.FileName), routeName);
                     if ((assignment != null) &&
                         (!assignment.IsCleared))
                     {

@@ -34,7 +34,8 @@ namespace VMM {
 		private void CopyToClipboard() {
             if ((treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMMachine)) {
                 VibrationMeter.VMMachine machine = ((VibrationMeter.VMMachine)(treeViewDatabase.SelectedNode.Tag));
-                Clipboard.SetDataObject(machine);
+                // Under Mono the clipboard keeps a plain object only when it comes in a DataObject.
+                Clipboard.SetDataObject(new DataObject(machine));
             }
         }
 
@@ -42,13 +43,13 @@ namespace VMM {
             if ((treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMMachine)) {
                 VibrationMeter.VMMachine machine = ((VibrationMeter.VMMachine)(treeViewDatabase.SelectedNode.Tag));
                 vmDataBase.Machines.Remove(machine);
-                Clipboard.SetDataObject(machine);
+                Clipboard.SetDataObject(new DataObject(machine));
             }
         }
 
 		private void PasteFromClipboard() {
             IDataObject dataObject = Clipboard.GetDataObject();
-            if (dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
+            if (dataObject != null && dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
                 object clipboardObject = dataObject.GetData(typeof(VibrationMeter.VMMachine));
                 VibrationMeter.VMMachine clipboardMachine = ((VibrationMeter.VMMachine)(clipboardObject));
                 if (vmDataBase.Machines.Contains(clipboardMachine.Description)) {
@@ -74,7 +75,7 @@ namespace VMM {
                     popUpCopy.Visible = false;
 
                     IDataObject dataObject = Clipboard.GetDataObject();
-                    if (dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
+                    if (dataObject != null && dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
                         popUpPaste.Visible = true;
                         popUpDelete.Visible = false;
                         popUpSeperatorTwo.Visible = true;
@@ -96,7 +97,7 @@ namespace VMM {
                     popUpCopy.Visible = true;
 
                     IDataObject dataObject = Clipboard.GetDataObject();
-                    if (dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
+                    if (dataObject != null && dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
                         popUpPaste.Visible = true;
                     }
                     else {
@@ -117,7 +118,7 @@ namespace VMM {
                     popUpCopy.Visible = false;
 
                     IDataObject dataObject = Clipboard.GetDataObject();
-                    if (dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
+                    if (dataObject != null && dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
                         popUpPaste.Visible = true;
                     }
                     else {
@@ -139,7 +140,7 @@ namespace VMM {
                     popUpDelete.Visible = false;
 
                     IDataObject dataObject = Clipboard.GetDataObject();
-                    if (dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
+                    if (dataObject != null && dataObject.GetDataPresent(typeof(VibrationMeter.VMMachine))) {
                         popUpPaste.Visible = true;
                         popUpSeperatorTwo.Visible = true;
                     }
@@ -169,7 +170,8 @@ namespace VMM {
             scatterGraphCrestFactorPlus.Plots.Clear();
             scatterGraphTemperature.Plots.Clear();
 
-            if ((treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMDatabase)) {
+            // No node is selected after the tree is rebuilt, or before the first click.
+            if (treeViewDatabase.SelectedNode == null || (treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMDatabase)) {
                 HideDataPanelControls();
                 return;
             } else {

@@ -166,7 +166,8 @@ namespace VMM
 
             UpdateLicenseAndFileTypeDependents();
 
-            if (Program.ReportDefinitions.Contains(rptDefName))
+            // The Options dialog stores no name (null) when no definition is chosen.
+            if (rptDefName != null && Program.ReportDefinitions.Contains(rptDefName))
             {
                 _currentReportDefinition = Program.ReportDefinitions[rptDefName];
             }
@@ -352,14 +353,30 @@ namespace VMM
         }
 
         /// <summary>
-        /// The sender is the machine whose location list changed. Its node is found by Description
-        /// directly under the root, and after an add the first new location is selected by its
-        /// Description key.
+        /// The machine's node, found by its Tag under the root or, when grouping is on, under a
+        /// group node. A machine the filter hides has none.
+        /// </summary>
+        private TreeNode FindMachineNode(VMMachine machine)
+        {
+            foreach (TreeNode node in treeViewDatabase.Nodes[0].Nodes)
+            {
+                if (node.Tag == machine) return node;
+                foreach (TreeNode child in node.Nodes)
+                    if (child.Tag == machine) return child;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The sender is the machine whose location list changed, and after an add the first new
+        /// location is selected by its Description key. A machine the filter hides has no node to
+        /// update.
         /// </summary>
         private void machineLocation_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             VMMachine machine = (VMMachine)sender;
-            TreeNode machineNode = treeViewDatabase.Nodes[0].Nodes[machine.Description];
+            TreeNode machineNode = FindMachineNode(machine);
+            if (machineNode == null) return;
             VMLocation location;
             switch (e.Action)
             {
@@ -602,9 +619,9 @@ namespace VMM
         private void RemoveMachineNode(VMMachine machine)
         {
             machine.CollectionChanged -= new NotifyCollectionChangedEventHandler(machineLocation_CollectionChanged);
-            // The lookup searches only the root's direct children. The null check covers a machine
-            // whose node is somewhere else, such as under a group node.
-            TreeNode machineNode = treeViewDatabase.Nodes[0].Nodes[machine.Description];
+            // The node may sit under a group node when grouping is on. The null check covers a
+            // machine the filter hides.
+            TreeNode machineNode = FindMachineNode(machine);
             if (machineNode != null)
             {
                 foreach (VMLocation location in machine.Locations)
@@ -726,6 +743,7 @@ namespace VMM
                         // text and icon are refreshed. Its child nodes' icons are refreshed too,
                         // using the same +1 and +8 offsets as AddMachineNode and AddLocationNode.
                         treeViewDatabase.SelectedNode.Text = machine.Description;
+                        treeViewDatabase.SelectedNode.Name = machine.Description;
 
                         SeverityLevel severityLevel = machine.GetCompositeSeverityLevel();
                         int severityImageIndex = (int)severityLevel + 1;
@@ -757,6 +775,7 @@ namespace VMM
                     if (dialogResult == DialogResult.OK)
                     {                        
                         treeViewDatabase.SelectedNode.Text = location.Description;
+                        treeViewDatabase.SelectedNode.Name = location.Description;
                     }    
                     #endregion
                 }

@@ -721,10 +721,10 @@ namespace VMM
                     return;
 
                 // When a machine with the same Description already exists, MachineDialog is shown
-                // for this machine. Cancel abandons the drop, and any other result goes on to add
-                // the machine.
+                // for this machine and refuses a name this file already has. Cancel abandons the
+                // drop, and any other result goes on to add the machine.
                 if( vmDataBase.Machines.Contains( machine.Description ) ) {
-                    MachineDialog md = new MachineDialog( machine );
+                    MachineDialog md = new MachineDialog( machine, vmDataBase.Machines );
                     DialogResult tryAgain = md.ShowDialog( this );
 
                     if( tryAgain == DialogResult.Cancel )

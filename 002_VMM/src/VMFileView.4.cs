@@ -37,9 +37,10 @@ namespace VMM
             if (treeViewDatabase.SelectedNode != null)
             {
                 // Paste is offered only when the clipboard holds a VMMachine object. Any other
-                // clipboard content, including a copied location, leaves Paste disabled.
+                // clipboard content, including a copied location, leaves Paste disabled. Under
+                // Mono an empty clipboard gives no data object at all.
                 IDataObject iData = Clipboard.GetDataObject();
-                if (iData.GetDataPresent(typeof(VMMachine)))
+                if (iData != null && iData.GetDataPresent(typeof(VMMachine)))
                 {
                     utmChild.Tools["Paste"].SharedProps.Enabled = true;
                 }
@@ -478,8 +479,9 @@ namespace VMM
                 }
 
                 // If _selectedRoute is no longer among the reloaded routes, the combo may show no
-                // selection.
+                // selection, and the route tools follow it.
                 comboRoutes.Value = _selectedRoute;
+                updateRouteControlStates();
             }
         }
 

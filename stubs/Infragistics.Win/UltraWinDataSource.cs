@@ -176,7 +176,12 @@ namespace Infragistics.Win.UltraWinDataSource
         {
             Band = band;
             _values = new object[band.Columns.Count];
-            Array.Copy(values, _values, Math.Min(values.Length, _values.Length));
+            // Each value is kept as its column's data type, so a float given to a Double column
+            // reads back as a double.
+            for (int i = 0; i < Math.Min(values.Length, _values.Length); i++)
+            {
+                _values[i] = values[i] == null ? null : Convert.ChangeType(values[i], band.Columns[i].DataType);
+            }
         }
 
         public UltraDataBand Band { get; private set; }

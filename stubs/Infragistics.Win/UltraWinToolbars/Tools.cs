@@ -195,6 +195,9 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private ValueList _valueList;
         private ValueListItem _selected;
+        // The value last reported. Clearing the items drops the selection without an event, so a
+        // later change is measured from this value rather than from the emptied list.
+        private object _reported;
         private DropDownStyle _dropDownStyle = DropDownStyle.DropDown;
 
         public ComboBoxTool(string key) : base(key)
@@ -265,12 +268,12 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private void Select(ValueListItem item)
         {
-            object oldValue = Value;
             _selected = item;
             OnChanged();
-            if (!object.Equals(oldValue, Value) && ToolValueChanged != null)
+            if (!object.Equals(_reported, Value))
             {
-                ToolValueChanged(this, new ToolEventArgs(this));
+                _reported = Value;
+                if (ToolValueChanged != null) ToolValueChanged(this, new ToolEventArgs(this));
             }
         }
 

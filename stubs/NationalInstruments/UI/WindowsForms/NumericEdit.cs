@@ -69,6 +69,11 @@ namespace NationalInstruments.UI.WindowsForms
 
         protected override void UpdateEditText()
         {
+            // A typed value is taken first, as the base box does when it loses the focus.
+            if (UserEdit)
+            {
+                ParseEditText();
+            }
             ChangingText = true;
             Text = value.ToString(formatMode == null ? "G" : formatMode.Format, CultureInfo.CurrentCulture);
             ChangingText = false;

@@ -377,36 +377,42 @@ public class VibrationMeterTests : IDisposable
         VMDatabase meter = VMDatabase.Create();
         meter.DeviceSerialNumber = "SN805";
         meter.SaveDataFile(Path.Combine(content, "MAIN_DB.TXT"), true);
-        if (!Run("mount", string.Format("--bind \"{0}\" \"{1}\"", content, mountPoint)))
+        // The program polls for meters on its UI thread: the device changes run there too, so that
+        // its polling cannot take the arrival first when it is running.
+        App.Start();
+        App.Do(() =>
         {
-            Console.WriteLine("Device test skipped: mount --bind is not possible here.");
-            return;
-        }
+            if (!Run("mount", string.Format("--bind \"{0}\" \"{1}\"", content, mountPoint)))
+            {
+                Console.WriteLine("Device test skipped: mount --bind is not possible here.");
+                return;
+            }
 
-        List<DeviceConnectionEventArgs> events = new List<DeviceConnectionEventArgs>();
-        VMDevice.DeviceConnectionEventHandler handler = (sender, e) => events.Add(e);
-        VMDevice.OnDeviceConnectionChanged += handler;
-        try
-        {
-            VMDevice.ProcessDeviceChange(0x8000);
+            List<DeviceConnectionEventArgs> events = new List<DeviceConnectionEventArgs>();
+            VMDevice.DeviceConnectionEventHandler handler = (sender, e) => events.Add(e);
+            VMDevice.OnDeviceConnectionChanged += handler;
+            try
+            {
+                VMDevice.ProcessDeviceChange(0x8000);
 
-            VMDevice.SelmetraDriveInfo drive = Assert.Single(VMDevice.curSelmetraDrives.Where(d => d.DeviceDriveInfo.Name.StartsWith(mountPoint)));
-            Assert.Equal("SN805", drive.DeviceSerialNumber);
-            DeviceConnectionEventArgs arrived = Assert.Single(events);
-            Assert.Equal(DeviceConnectionEvent.Connected, arrived.ConnectionEvent);
-            Assert.True(VMDevice.IsFileLocatedOnCurrentSelmetraDrives(Path.Combine(mountPoint, "MAIN_DB.TXT")));
-            Assert.False(VMDevice.IsFileLocatedOnCurrentSelmetraDrives(Path.Combine(content, "MAIN_DB.TXT")));
-            Assert.Equal("SN805", VMDatabase.Create(Path.Combine(drive.DeviceDriveInfo.Name, "MAIN_DB.TXT")).DeviceSerialNumber);
-        }
-        finally
-        {
-            Run("umount", string.Format("\"{0}\"", mountPoint));
-        }
-        VMDevice.ProcessDeviceChange(0x8004);
-        VMDevice.OnDeviceConnectionChanged -= handler;
+                VMDevice.SelmetraDriveInfo drive = Assert.Single(VMDevice.curSelmetraDrives.Where(d => d.DeviceDriveInfo.Name.StartsWith(mountPoint)));
+                Assert.Equal("SN805", drive.DeviceSerialNumber);
+                DeviceConnectionEventArgs arrived = Assert.Single(events);
+                Assert.Equal(DeviceConnectionEvent.Connected, arrived.ConnectionEvent);
+                Assert.True(VMDevice.IsFileLocatedOnCurrentSelmetraDrives(Path.Combine(mountPoint, "MAIN_DB.TXT")));
+                Assert.False(VMDevice.IsFileLocatedOnCurrentSelmetraDrives(Path.Combine(content, "MAIN_DB.TXT")));
+                Assert.Equal("SN805", VMDatabase.Create(Path.Combine(drive.DeviceDriveInfo.Name, "MAIN_DB.TXT")).DeviceSerialNumber);
+            }
+            finally
+            {
+                Run("umount", string.Format("\"{0}\"", mountPoint));
+            }
+            VMDevice.ProcessDeviceChange(0x8004);
+            VMDevice.OnDeviceConnectionChanged -= handler;
 
-        Assert.DoesNotContain(VMDevice.curSelmetraDrives, d => d.DeviceDriveInfo.Name.StartsWith(mountPoint));
-        Assert.Equal(DeviceConnectionEvent.Disconnected, events.Last().ConnectionEvent);
-        Assert.False(VMDevice.IsFileLocatedOnCurrentSelmetraDrives(Path.Combine(mountPoint, "MAIN_DB.TXT")));
+            Assert.DoesNotContain(VMDevice.curSelmetraDrives, d => d.DeviceDriveInfo.Name.StartsWith(mountPoint));
+            Assert.Equal(DeviceConnectionEvent.Disconnected, events.Last().ConnectionEvent);
+            Assert.False(VMDevice.IsFileLocatedOnCurrentSelmetraDrives(Path.Combine(mountPoint, "MAIN_DB.TXT")));
+        });
     }
 }

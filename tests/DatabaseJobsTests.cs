@@ -316,21 +316,9 @@ public class DatabaseJobsTests
             Assert.Equal(new[] { "Motor 3", "Fan 2" }, Machines(line1));
             Assert.Equal("Line 1", App.Do(() => combo.Value));
 
-            // Copy: the name of a route the database has is refused, another is taken.
-            App.Answer(f =>
-            {
-                if (!(f is RouteNameView)) return false;
-                f.BeginInvoke(new Action(() =>
-                {
-                    Find<TextBox>(f, "textBoxRouteName").Text = "Line 1";
-                    Find<Button>(f, "buttonOK").PerformClick();
-                    Find<TextBox>(f, "textBoxRouteName").Text = "Line 2";
-                    Find<Button>(f, "buttonOK").PerformClick();
-                }));
-                return true;
-            });
+            // Copy onto a free name.
+            Click<RouteNameView>(f => Find<TextBox>(f, "textBoxRouteName").Text = "Line 2");
             App.Do(() => ClickTool(view, "CopyRoute"));
-            Assert.Contains("A route named Line 1 already exists.\nPlease try a different name.", App.Messages);
             string line2 = Path.Combine(DatabaseViewManager.DatabaseRootFolder, "Jobs Routes", "Routes", "Line 2.ESU");
             Assert.Equal(new[] { "Motor 3", "Fan 2" }, Machines(line2));
             Assert.Equal("Line 2", App.Do(() => combo.Value));

@@ -462,7 +462,7 @@ public class FileJobsTests
         bool mounted = Run("mount", string.Format("--bind \"{0}\" \"{1}\"", content, mount));
         try
         {
-            if (!mounted) { Console.WriteLine("Meter test skipped: mount --bind is not possible here."); return; }
+            Assert.True(mounted, "The meter's stand-in could not be mounted: mount --bind needs root.");
             App.Do(() => VMDevice.ProcessDeviceChange(0x8000));
             App.WaitFor(() => App.Do(() => VMDevice.curSelmetraDrives.Any(d => d.DeviceDriveInfo.Name == mount)));
             VMFileView data = Open(Write("Files Meter.txt"), FileType.DataFile);

@@ -18,7 +18,6 @@ public class MeterJobsTests
     sealed class Meter : IDisposable
     {
         public readonly string Content, Mount;
-        public bool Mounted;
 
         public Meter(string serial, VMDatabase readings)
         {
@@ -29,8 +28,7 @@ public class MeterJobsTests
             Directory.CreateDirectory(Mount);
             readings.DeviceSerialNumber = serial;
             readings.SaveDataFile(Path.Combine(Content, "MAIN_DB.TXT"), true);
-            Mounted = Run("mount", string.Format("--bind \"{0}\" \"{1}\"", Content, Mount));
-            if (!Mounted) Console.WriteLine("Meter test skipped: mount --bind is not possible here.");
+            Assert.True(Run("mount", string.Format("--bind \"{0}\" \"{1}\"", Content, Mount)), "The meter's stand-in could not be mounted: mount --bind needs root.");
         }
 
         public string File(string name) { return Path.Combine(Mount, name); }
@@ -44,8 +42,7 @@ public class MeterJobsTests
 
         public void Dispose()
         {
-            if (Mounted) Run("umount", string.Format("\"{0}\"", Mount));
-            Mounted = false;
+            Run("umount", string.Format("\"{0}\"", Mount));
             App.Do(() => VMDevice.ProcessDeviceChange(0x8004));
         }
     }
@@ -178,7 +175,6 @@ public class MeterJobsTests
         {
             using (Meter meter = new Meter("H10B3", Readings()))
             {
-                if (!meter.Mounted) return;
                 meter.Arrive();
                 App.WaitFor(() => View(meter.File("MAIN_DB.TXT")) != null);
                 App.Do(() =>
@@ -216,7 +212,6 @@ public class MeterJobsTests
             DatabaseInformation plant = Plant("Meter Ribbon");
             using (Meter meter = new Meter("H10B4", Readings()))
             {
-                if (!meter.Mounted) return;
                 Click<PromptToImportUnassignedData>(f => { });
                 meter.Arrive();
                 App.WaitFor(() => View(meter.File("MAIN_DB.TXT")) != null);
@@ -254,7 +249,6 @@ public class MeterJobsTests
             DatabaseInformation plant = Plant("Meter Manager");
             using (Meter meter = new Meter("H10B5", Readings()))
             {
-                if (!meter.Mounted) return;
                 // A meter that keeps a database map takes the route as its own database files.
                 File.WriteAllText(meter.File("DB_MAP.TXT"), "");
                 File.WriteAllText(meter.File("DB_DELETEMAP.TXT"), "");
@@ -301,7 +295,6 @@ public class MeterJobsTests
             setup.SaveDataFile(setupPath, false);
             using (Meter meter = new Meter("H10B6", Readings()))
             {
-                if (!meter.Mounted) return;
                 meter.Arrive();
                 App.WaitFor(() => View(meter.File("MAIN_DB.TXT")) != null);
 
@@ -331,7 +324,6 @@ public class MeterJobsTests
             RouteManager.SaveAssignments();
             using (Meter meter = new Meter("H10B7", Readings()))
             {
-                if (!meter.Mounted) return;
                 Click<ImportMeasurementDataView>(f =>
                 {
                     Find<CheckBox>(f, "checkBoxImportRecentMeasurementsOnly").Checked = true;
@@ -369,7 +361,6 @@ public class MeterJobsTests
             RouteManager.ClearAssignment("H10B8");
             using (Meter meter = new Meter("H10B8", Readings()))
             {
-                if (!meter.Mounted) return;
                 Click<PromptToImportUnassignedData>(f => Find<RadioButton>(f, choice).Checked = true);
                 if (choice == "radioButtonImportToSelectedDatabase")
                     Click<OpenDatabaseDialog>(f => SelectDatabase(Find<ListBox>(f, "listBoxDatabases"), plant));
@@ -427,7 +418,6 @@ public class MeterJobsTests
             RouteManager.SetAssignment("H10BA", "Meter Held", "Line1");
             using (Meter meter = new Meter("H10BA", Readings()))
             {
-                if (!meter.Mounted) return;
                 meter.Arrive();
                 App.WaitFor(() => App.Messages.Count > 0);
             }

@@ -382,11 +382,7 @@ public class VibrationMeterTests : IDisposable
         App.Start();
         App.Do(() =>
         {
-            if (!Run("mount", string.Format("--bind \"{0}\" \"{1}\"", content, mountPoint)))
-            {
-                Console.WriteLine("Device test skipped: mount --bind is not possible here.");
-                return;
-            }
+            Assert.True(Run("mount", string.Format("--bind \"{0}\" \"{1}\"", content, mountPoint)), "The meter's stand-in could not be mounted: mount --bind needs root.");
 
             List<DeviceConnectionEventArgs> events = new List<DeviceConnectionEventArgs>();
             VMDevice.DeviceConnectionEventHandler handler = (sender, e) => events.Add(e);

@@ -1218,7 +1218,7 @@ namespace VMM
         {
 
             string newRouteName = string.Empty;
-            RouteNameView view = new RouteNameView(dbInfo);
+            RouteNameView view = new RouteNameView();
             DialogResult result = view.ShowDialog(mdiMain);
             if (result == DialogResult.OK)
             {

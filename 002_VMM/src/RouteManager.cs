@@ -81,7 +81,7 @@ namespace VMM
             DialogResult result1 = rbv.ShowDialog(owner);
             if (result1 == DialogResult.OK)
             {
-                RouteNameView rnv = new RouteNameView(dbInfo);
+                RouteNameView rnv = new RouteNameView();
                 result1 = rnv.ShowDialog(owner);
                 if (result1 == DialogResult.OK)
                 {

@@ -1,10 +1,8 @@
 /*
- * Asks for the name of a new route in a database. OK is refused while the name is empty, holds a
- * character a file name cannot hold, or names a route the database already has, because saving or
- * copying over it would replace that route.
+ * Asks for the name of a new route in a database. OK is refused while the name is empty or holds a
+ * character a file name cannot hold.
  */
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace VMM
@@ -16,28 +14,16 @@ namespace VMM
             get { return textBoxRouteName.Text.Trim(); }
         }
 
-        private DatabaseInformation _dbInfo;
-
-        public RouteNameView(DatabaseInformation dbInfo)
+        public RouteNameView()
         {
             InitializeComponent();
-            _dbInfo = dbInfo;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            string message = string.Empty;
             if (!PromptNewDatabaseName.IsValidName(this.RouteName))
             {
-                message = "Please enter a route name that is not empty and contains none of these characters:\n\\ / : * ? \" < > |";
-            }
-            else if (File.Exists(string.Format(@"{0}\{1}.ESU", _dbInfo.RouteFolder, this.RouteName)))
-            {
-                message = string.Format("A route named {0} already exists.\nPlease try a different name.", this.RouteName);
-            }
-            if (message != string.Empty)
-            {
-                MessageBox.Show(this, message, Application.ProductName, MessageBoxButtons.OK);
+                MessageBox.Show(this, "Please enter a route name that is not empty and contains none of these characters:\n\\ / : * ? \" < > |", Application.ProductName, MessageBoxButtons.OK);
                 return;
             }
             this.DialogResult = DialogResult.OK;

@@ -25,7 +25,7 @@ namespace VibrationMeter
         {
             // A new array starts zeroed, so the machine name and unused name bytes stay 0.
             byte[] buffer = new byte[recordSize];
-            Encoding.ASCII.GetBytes(_locationName).CopyTo(buffer, 16);
+            Encoding.ASCII.GetBytes(_locationName, 0, Math.Min(_locationName.Length, 16), buffer, 16);
             BitConverter.GetBytes(_mainDatabaseRecordNumber).CopyTo(buffer, 32);
             buffer[34] = 0;
             buffer[35] = 0;

@@ -59,15 +59,15 @@ namespace VibrationMeter
             int length = _machineName.Length;
             // Encoding.ASCII writes one byte per character and turns any character outside 0–127
             // into '?'.
-            Encoding.ASCII.GetBytes(_machineName).CopyTo(buffer, 0);
+            Encoding.ASCII.GetBytes(_machineName, 0, Math.Min(length, 16), buffer, 0);
             if (length < 16)
                 for (int i = length; i < 16; i++)
                     buffer[i] = 0;
 
             length = _locationName.Length;
-            Encoding.ASCII.GetBytes(_locationName).CopyTo(buffer, 16);
+            Encoding.ASCII.GetBytes(_locationName, 0, Math.Min(length, 16), buffer, 16);
             if (length < 16)
-                for (int i = length + 16; i < 16; i++)
+                for (int i = length + 16; i < 32; i++)
                     buffer[i] = 0;
 
             // BitConverter writes the Int16 in the machine's byte order, and the reading

@@ -83,11 +83,11 @@ namespace VibrationMeter
             newRecordByteArray[9] = 0;
             newRecordByteArray[10] = 0;
             newRecordByteArray[11] = 0;
-            // Each name should be at most 16 ASCII characters to fit its field. Characters outside
+            // Each name is cut to its first 16 ASCII characters to fit its field. Characters outside
             // ASCII are encoded as '?'. For a name like "PUMP 1" (6 characters), bytes 12-17 hold
             // the text and 18-27 stay zero.
             length = this._machineName.Length;
-            System.Text.Encoding.ASCII.GetBytes(this._machineName).CopyTo(newRecordByteArray, 12);
+            System.Text.Encoding.ASCII.GetBytes(this._machineName, 0, Math.Min(length, 16), newRecordByteArray, 12);
             if (length < 16)
             {
                 for (int i =length; i < 16; i++)
@@ -96,9 +96,7 @@ namespace VibrationMeter
                 }
             }
             length = this._locationName.Length;
-            // Bytes beyond 16 spill into the record-number bytes and are overwritten by them. A
-            // location name longer than 23 characters makes CopyTo throw.
-            System.Text.Encoding.ASCII.GetBytes(this._locationName).CopyTo(newRecordByteArray, 28);
+            System.Text.Encoding.ASCII.GetBytes(this._locationName, 0, Math.Min(length, 16), newRecordByteArray, 28);
             if (length < 16)
             {
                 for (int j =length; j < 16; j++)

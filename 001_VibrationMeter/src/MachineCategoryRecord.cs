@@ -133,8 +133,8 @@ namespace VibrationMeter
                 exception = new ArgumentOutOfRangeException("This is not a new machine category record.");
 
             }
-            // The record number read here is overwritten at offset 43 further down.
-            _mainDatabaseRecordNumber = BitConverter.ToInt16(buffer, 2);
+            // The machine count is stored at offset 2.
+            _numberOfMachinesInCategory = BitConverter.ToInt16(buffer, 2);
             _remainingRecordsByteCount = BitConverter.ToInt32(buffer, 4);
             fillerOne = buffer[8];
 
@@ -161,37 +161,37 @@ namespace VibrationMeter
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
 
-            // The machine name is read from 12 bytes at offset 3 and the location name from 27
-            // bytes at offset 19. Together with the read at 43, the buffer must be at least 46
+            // The machine name is read from 16 bytes at offset 12 and the location name from 16
+            // bytes at offset 28. Together with the read at 44, the buffer must be at least 46
             // bytes long or these calls throw.
-            _machineName = DataFile.CharsToString(System.Text.Encoding.ASCII.GetChars(buffer, 3, 12));
-            _locationName = DataFile.CharsToString(System.Text.Encoding.ASCII.GetChars(buffer, 19, 27));
-            _mainDatabaseRecordNumber = BitConverter.ToInt16(buffer, 43);
-            fillerOne = buffer[37];
+            _machineName = DataFile.CharsToString(System.Text.Encoding.ASCII.GetChars(buffer, 12, 16));
+            _locationName = DataFile.CharsToString(System.Text.Encoding.ASCII.GetChars(buffer, 28, 16));
+            _mainDatabaseRecordNumber = BitConverter.ToInt16(buffer, 44);
+            fillerOne = buffer[46];
 
             if (fillerOne != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[38];
+            fillerOne = buffer[47];
 
             if (fillerOne != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[39];
+            fillerOne = buffer[48];
 
             if (fillerOne != 0x0A)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[40];
+            fillerOne = buffer[49];
 
             if (fillerOne != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[41];
+            fillerOne = buffer[50];
 
             if (fillerOne != 0x0A)
             {

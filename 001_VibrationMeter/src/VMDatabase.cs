@@ -489,7 +489,7 @@ namespace VibrationMeter
                 message = string.Format("*************************************************\n");
                 bytes = Encoding.ASCII.GetBytes(message);
                 fs.Write(bytes, 0, bytes.Length);
-                message = string.Format("* File Name:{0}\n", this.Name);
+                message = string.Format("* File Name:{0}\n", Path.GetFileName(fileName));
                 bytes = Encoding.ASCII.GetBytes(message);
                 fs.Write(bytes, 0, bytes.Length);
                 message = string.Format("* Purpose: Create new database.\n");
@@ -582,13 +582,13 @@ namespace VibrationMeter
             }
             finally
             {
-                // The finally block always closes the handle. It then adopts the new path and name
-                // and clears the dirty flag.
+                // The finally block always closes the handle. Only after a successful write are the
+                // new path and name adopted and the dirty flag cleared.
                 fs.Close();
-                this.FilePath = fileName;
-                this.name = Path.GetFileName(filePath);
-                this.IsDirty = false;
             }
+            this.FilePath = fileName;
+            this.name = Path.GetFileName(filePath);
+            this.IsDirty = false;
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace VibrationMeter
 
 
             // raise event here
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newLocation, index));
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newLocation, oldLocation, index));
         }
 
         protected override void RemoveItem(int index)

@@ -70,16 +70,16 @@ namespace VibrationMeter
         /// </summary>
         protected override void InsertItem(int index, VMMachine newMachine)
         {
-            // Remove from previous container
-            if (newMachine.ParentCollection != null)
-            {
-                newMachine.ParentCollection.Remove(newMachine);
-            }
-
             // Check if another Machine with the same description already exists
             if (this.Contains(newMachine.Description))
             {
                 throw new ArgumentException("A Machine with same description already exists in the collection.");
+            }
+
+            // Remove from previous container
+            if (newMachine.ParentCollection != null)
+            {
+                newMachine.ParentCollection.Remove(newMachine);
             }
 
             // We can add it to collection
@@ -115,7 +115,7 @@ namespace VibrationMeter
             oldMachine.ParentCollection = null;
 
             this.isDirty = true;
-            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newMachine, index));
+            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newMachine, oldMachine, index));
         }
 
         /// <summary>
@@ -167,12 +167,18 @@ namespace VibrationMeter
         public void AddRange(IEnumerable<VMMachine> items)
         {
             _deferNotifyCollectionChanged = true;
-            foreach (VMMachine item in items)
+            try
             {
-                this.Add(item);
+                foreach (VMMachine item in items)
+                {
+                    this.Add(item);
+                }
             }
-            _deferNotifyCollectionChanged = false;
-            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+            finally
+            {
+                _deferNotifyCollectionChanged = false;
+                this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+            }
         }
 
         private bool _deferNotifyCollectionChanged = false;

@@ -195,7 +195,7 @@ public class ReportDefinitionTests
     {
         VMFileView view = Open();
         ReportDefinition original = Add("RD Original");
-        App.Do(() => { original.SubTitle = "Original sub"; original.ClientInformation.CompanyName = "Original Co"; });
+        App.Do(() => { original.SubTitle = "Original sub"; original.ClientInformation.CompanyName = "Original Co"; original.ServiceProvider.Logo = "Provider.jpg"; });
         string caption = null;
         Editor(e => { });
         MessageThen("already exists", c => caption = c, e =>
@@ -213,6 +213,7 @@ public class ReportDefinitionTests
         Assert.Equal("Original sub", copy.SubTitle);
         Assert.Equal("Copy Co", copy.ClientInformation.CompanyName);
         Assert.Equal("Original Co", original.ClientInformation.CompanyName);
+        Assert.Equal("Provider.jpg", copy.ServiceProvider.Logo);
         Assert.Same(copy, view.CurrentReportDefinition);
         Assert.Equal("Original sub", ReportDefinitionCollection.Load(SavedFile)["RD Copy"].SubTitle);
         Close(view, "RD Original", "RD Copy");

@@ -76,6 +76,7 @@ namespace VMM
                                             WebSite= this.WebSite,
                                             Telephone= this.Telephone,
                                             Fax= this.Fax,
+                                            Logo = this.Logo,
                                             Contact = this.Contact };
         }
     }

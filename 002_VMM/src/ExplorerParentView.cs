@@ -416,7 +416,7 @@ namespace VMM
 			// items always mirror that list.
 			ComboBoxTool comboBoxTool = (ComboBoxTool)this.utmParent.Tools["Device"];
 			comboBoxTool.ValueList.ValueListItems.Clear();
-			comboBoxTool.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			comboBoxTool.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			// index counts the entries before the one whose serial matches the event. For drives
 			// A, B and C with B's serial, A raises index to 1 and B sets selectedIndex to 1. With
 			// no match, as for a removed meter, it stays -1 and nothing is selected.

@@ -126,6 +126,11 @@ namespace VMM
         private void buttonOK_Click(object sender, EventArgs e)
         {
             string message = string.Empty;
+            if (this.comboBoxMachineCategory.SelectedItem == null)
+            {
+                MessageBox.Show(this, "Please select a machine category from the list.", Application.ProductName, MessageBoxButtons.OK);
+                return;
+            }
             if (this.machines == null)
             {
                 try

@@ -167,7 +167,7 @@ namespace VMM
         /// Width of each machine table in the route check list, which has a description column and
         /// a narrow column holding the tick box text.
         /// </summary>
-        private const float ROUTE_TABLE_WIDTH = 140.0F;
+        private const float ROUTE_TABLE_WIDTH = ROUTE_COL_DESCRIPTION_WIDTH + ROUTE_COL_CHECKBOX_WIDTH;
         private const float ROUTE_COL_DESCRIPTION_WIDTH = 110.0F;
         private const float ROUTE_COL_CHECKBOX_WIDTH = 40.0F;
 
@@ -741,7 +741,7 @@ namespace VMM
             // path just leaves the page without one.
             if (File.Exists(_reportDefinition.ServiceProvider.Logo))
             {
-                FormsImage logoImage = FormsImage.FromFile(_reportDefinition.ServiceProvider.Logo);
+                FormsImage logoImage = FormsImage.FromStream(new MemoryStream(File.ReadAllBytes(_reportDefinition.ServiceProvider.Logo)));
                 Infragistics.Documents.Reports.Graphics.Image logo = new Infragistics.Documents.Reports.Graphics.Image(logoImage);
                 page.AddImage(logo, 155.0f, 412.0f);
             }
@@ -811,7 +811,7 @@ namespace VMM
             // at the top of the client block.
             if (File.Exists(_reportDefinition.ClientInformation.Logo))
             {
-                FormsImage clientImage = FormsImage.FromFile(_reportDefinition.ClientInformation.Logo);
+                FormsImage clientImage = FormsImage.FromStream(new MemoryStream(File.ReadAllBytes(_reportDefinition.ClientInformation.Logo)));
                 Infragistics.Documents.Reports.Graphics.Image clientLogo = new Infragistics.Documents.Reports.Graphics.Image(clientImage);
                 page.AddImage(clientLogo, 175.0f, topClientInfo);
             }
@@ -1199,6 +1199,8 @@ namespace VMM
             // 10 - 35 - 10 - 30 - 200 = 507 points. At 96 dpi each graph is then 96 / 72 x 507 / 4
             // = 169 pixels high.
             int vibAvailableHeightInPixels = Convert.ToInt32(vibrationGraphics.DpiY / POINTS_PER_INCH * vibAvailableHeight / 4);
+            vibrationGraphics.Dispose();
+            vibImage.Dispose();
 
             // Each enabled graph gets its own single-cell row, and all three use the same pixel
             // size computed above.

@@ -12,6 +12,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using Infragistics.Documents.Word;
 using VibrationMeter;
 using NationalInstruments.UI.WindowsForms;
@@ -487,9 +488,9 @@ namespace VMM
             // Add service provider logo      
             if (!string.IsNullOrEmpty(_reportDefinition.ServiceProvider.Logo))
             { 
-                // Image.FromFile throws if the path does not name a readable image file, which
-                // aborts report creation.
-                Image imageLogo = Image.FromFile(_reportDefinition.ServiceProvider.Logo);
+                // Reading throws if the path does not name a readable image file, which aborts
+                // report creation.
+                Image imageLogo = Image.FromStream(new MemoryStream(File.ReadAllBytes(_reportDefinition.ServiceProvider.Logo)));
                 Graphics g = Graphics.FromImage(imageLogo);
                         
                 // Determine actual logo image height in points
@@ -592,7 +593,7 @@ namespace VMM
             if (!string.IsNullOrEmpty(_reportDefinition.ClientInformation.Logo))
             {
                 // Add client logo
-                Image imageLogo = Image.FromFile(_reportDefinition.ClientInformation.Logo);
+                Image imageLogo = Image.FromStream(new MemoryStream(File.ReadAllBytes(_reportDefinition.ClientInformation.Logo)));
                 Graphics g = Graphics.FromImage(imageLogo);
 
                 // Determine actual logo image height in points

@@ -117,7 +117,7 @@ namespace VMM
             // another collection later.
             currentDef.ParentCollection = null;
 
-            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newDef, index));
+            this.OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, newDef, currentDef, index));
         }
 
         /// <summary>
@@ -176,11 +176,12 @@ namespace VMM
         public static void Save(ReportDefinitionCollection reportDefinitions, string fileName)
         {
             // FileMode.Create replaces any existing file, so each save rewrites the whole list.
-            FileStream writer = new FileStream(fileName, FileMode.Create);
-
-            DataContractSerializer ser = new DataContractSerializer(typeof(ReportDefinitionCollection));
-            ser.WriteObject(writer, reportDefinitions);
-            writer.Close();
+            using (FileStream writer = new FileStream(fileName, FileMode.Create))
+            {
+                DataContractSerializer ser = new DataContractSerializer(typeof(ReportDefinitionCollection));
+                ser.WriteObject(writer, reportDefinitions);
+                writer.Close();
+            }
         }
 
         /// <summary>
@@ -195,18 +196,20 @@ namespace VMM
             // the defaults below.
             if (File.Exists(fileName) == true)
             {
-                FileStream in_stream = new FileStream(fileName, FileMode.Open);
+                using (FileStream in_stream = new FileStream(fileName, FileMode.Open))
                 // The reader uses default quotas. With verifyObjectName set to true, ReadObject
                 // rejects XML whose root element does not match the ReportDefinitionCollection
                 // contract.
-                XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(in_stream, new XmlDictionaryReaderQuotas());
-                DataContractSerializer ser = new DataContractSerializer(typeof(ReportDefinitionCollection));
-                // As it reads, the serializer fills the collection through Add. The
-                // duplicate-description and ownership checks in InsertItem therefore apply to
-                // loaded items too.
-                reportDefinitions = (ReportDefinitionCollection)ser.ReadObject(reader, true);
-                reader.Close();
-                in_stream.Close();
+                using (XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(in_stream, new XmlDictionaryReaderQuotas()))
+                {
+                    DataContractSerializer ser = new DataContractSerializer(typeof(ReportDefinitionCollection));
+                    // As it reads, the serializer fills the collection through Add. The
+                    // duplicate-description and ownership checks in InsertItem therefore apply to
+                    // loaded items too.
+                    reportDefinitions = (ReportDefinitionCollection)ser.ReadObject(reader, true);
+                    reader.Close();
+                    in_stream.Close();
+                }
             }
             else
             {

@@ -329,10 +329,12 @@ namespace VMM
         /// </summary>
         internal static void SaveAssignments(string assignmentFilePath)
         {
-            FileStream writer = new FileStream(assignmentFilePath, FileMode.Create);
-            DataContractSerializer ser = new DataContractSerializer(typeof(AssignmentCollection));
-            ser.WriteObject(writer, _assignments);
-            writer.Close();
+            using (FileStream writer = new FileStream(assignmentFilePath, FileMode.Create))
+            {
+                DataContractSerializer ser = new DataContractSerializer(typeof(AssignmentCollection));
+                ser.WriteObject(writer, _assignments);
+                writer.Close();
+            }
         }
 
         internal static void LoadAssignments()

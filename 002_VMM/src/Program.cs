@@ -787,6 +787,7 @@ namespace VMM
                 fileView.FilterMachineCategories = filterView.GetSelectedMachineCategoriesList();
                 fileView.FilterSeverityLevels = filterView.GetSelectedSeverityLevelsList();
             }
+            filterView.Dispose();
         }
 
         /// <summary>

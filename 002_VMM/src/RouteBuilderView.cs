@@ -220,6 +220,8 @@ namespace VMM
 
                 PopulateDatabaseListBox();
             }
+
+            filterView.Dispose();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

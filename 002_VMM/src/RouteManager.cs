@@ -348,16 +348,24 @@ namespace VMM
             if (File.Exists(assignmentFilePath))
             {
                 FileStream fileStream = new FileStream(assignmentFilePath, FileMode.Open);
-                // If the file fails to deserialise, ReadObject throws before _assignments is
-                // reassigned, so the previous collection stays in memory.
-                XmlDictionaryReader reader = XmlDictionaryReader.CreateTextReader(fileStream, new XmlDictionaryReaderQuotas());
-                DataContractSerializer ser = new DataContractSerializer(typeof(AssignmentCollection));
-                _assignments = (AssignmentCollection)ser.ReadObject(reader, true);
-                // Cleaning runs right after loading, so entries whose database folder has gone are
-                // flagged cleared in memory; those flags reach disk only with the next save.
-                CleanAssignments();
-                reader.Close();
-                fileStream.Close();
+                XmlDictionaryReader reader = null;
+                try
+                {
+                    // If the file fails to deserialise, ReadObject throws before _assignments is
+                    // reassigned, so the previous collection stays in memory.
+                    reader = XmlDictionaryReader.CreateTextReader(fileStream, new XmlDictionaryReaderQuotas());
+                    DataContractSerializer ser = new DataContractSerializer(typeof(AssignmentCollection));
+                    _assignments = (AssignmentCollection)ser.ReadObject(reader, true);
+                    // Cleaning runs right after loading, so entries whose database folder has gone are
+                    // flagged cleared in memory; those flags reach disk only with the next save.
+                    CleanAssignments();
+                }
+                finally
+                {
+                    if (reader != null)
+                        reader.Close();
+                    fileStream.Close();
+                }
             }
         }
 

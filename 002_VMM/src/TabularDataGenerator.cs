@@ -28,8 +28,8 @@ namespace VMM
         /// </summary>
         public static DataTable CreateDataTable(VMMachine machine)
         {
-            // The date column is built first, so it is always column 0 and the value columns
-            // follow in the machine's location order.
+            // The date column is built first, so it is always column 0 and one set of value
+            // columns, shared by all of the machine's locations, follows it.
             DataTable dataTable = CreateDataTable(machine.Description);
             AddAllLocationsToDataTable(dataTable, machine);
             return dataTable;
@@ -68,14 +68,16 @@ namespace VMM
         {
             foreach (VMLocation location in machine.Locations)
             {
+                // All locations share one set of value columns, so they are added only once.
                 AddLocationColumnsToDataTable(dataTable, location);
+                break;
             }
         }
 
         /// <summary>
         /// Add measurement value columns to an existing .NET datatable for a single location.
         /// </summary>
-        /// <remarks>Call this function on the datatable once for each location on a machine.</remarks>
+        /// <remarks>Call this function on the datatable once; all locations on a machine share these columns.</remarks>
         static void AddLocationColumnsToDataTable(DataTable dataTable, VMLocation location)
         {
             // These header texts also act as column keys in PopulateDataTable and in the

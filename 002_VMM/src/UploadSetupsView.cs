@@ -72,6 +72,7 @@ namespace VMM
             {
                 components.Dispose();
             }
+            VMDevice.OnDeviceConnectionChanged -= new VMDevice.DeviceConnectionEventHandler(OnDeviceConnectionChanged);
             base.Dispose(disposing);
         }
 

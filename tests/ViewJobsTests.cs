@@ -20,11 +20,11 @@ public class ViewJobsTests
     const string Serial = "SN-VIEWS";
 
     // A reading whose peak velocity is the given in/s (English), from the meter's raw RMS value.
-    static VMMeasurement Reading(int day, double velocity, float crestFactorPlus)
+    static VMMeasurement Reading(int day, double velocity, float crestFactorPlus, float temperature = 25f)
     {
         double perRaw = new VMMeasurement(0, 0, 1, 0, 0, 0, 0, 0, 1, DateTime.Now)
             .GetVibrationValue(VMVibrationParameter.Velocity, UnitSystem.English, VMAmplitudeScale.Peak);
-        return new VMMeasurement(0.1f, 0.1f, (float)(velocity / perRaw), 0.001f, crestFactorPlus, 0.1f, 0.1f, 25f, 1f, new DateTime(2024, 3, 1 + day, 9, 0, 0));
+        return new VMMeasurement(0.1f, 0.1f, (float)(velocity / perRaw), 0.001f, crestFactorPlus, 0.1f, 0.1f, temperature, 1f, new DateTime(2024, 3, 1 + day, 9, 0, 0));
     }
 
     static VMDatabase Plant()
@@ -44,7 +44,8 @@ public class ViewJobsTests
         pump.AddLocation(outboard);
         VMMachine fan = new VMMachine("Fan B", VMMachineCategory.AxialFlowFan, VMRpmRange.LessThan600rpm);
         VMLocation motor = new VMLocation("Motor", new DateTime(2024, 1, 1));
-        motor.AddMeasurement(Reading(0, 0.05, 2));
+        // A meter without its temperature sensor reads 0 °C.
+        motor.AddMeasurement(Reading(0, 0.05, 2, 0f));
         fan.AddLocation(motor);
         // Criteria 0.09 / 0.15 / 0.225 in/s: Unsatisfactory.
         VMMachine gearbox = new VMMachine("Gearbox C", VMMachineCategory.Gearbox_Output, VMRpmRange.LessThan600rpm);
@@ -167,11 +168,15 @@ public class ViewJobsTests
         GraphSeverityCriteriaDisplayMode bands = Options.VibrationGraphSeverityDisplay;
         TableSeverityCriteriaDisplayMode cells = Options.VibrationTableSeverityDisplay;
         TableSeverityCriteriaDisplayMode cfCells = Options.CrestFactorPlusTableSeverityDisplay;
+        YAxisScaleMode temperatureScale = Options.TemperatureGraphYScaleMode;
+        VMTemperatureUnit temperatureUnit = Options.TemperatureUnit;
         Options.MeasurementDisplayRange = DataDisplayRange.AllMeasurements;
         Options.TableSortOrder = TableSortOrder.Descending;
         Options.VibrationGraphSeverityDisplay = GraphSeverityCriteriaDisplayMode.ColorBands;
         Options.VibrationTableSeverityDisplay = TableSeverityCriteriaDisplayMode.ColorCells;
         Options.CrestFactorPlusTableSeverityDisplay = TableSeverityCriteriaDisplayMode.ColorText;
+        Options.TemperatureGraphYScaleMode = YAxisScaleMode.Auto;
+        Options.TemperatureUnit = VMTemperatureUnit.Celsius;
         VMFileView view = Open("ViewsGraphs.txt");
         try
         {
@@ -214,6 +219,10 @@ public class ViewJobsTests
                 Assert.Equal(new[] { Color.Yellow }, Colours(grid.Rows[1].ChildBands["Measurement"].Rows, "Vibration (in/s pk)", true));
                 Assert.Equal(new[] { Color.Yellow }, Colours(grid.Rows[1].ChildBands["Measurement"].Rows, "Crest Factor + (CF+)", false));
             });
+
+            // Temperatures of 0 °C on an auto-scaled axis still plot.
+            Select(view, "Fan B", "Motor");
+            App.Do(() => Assert.Single(Field<ScatterGraph>(view, "scatterGraphTemperature").Plots));
             Assert.Empty(App.Errors);
         }
         finally
@@ -223,6 +232,8 @@ public class ViewJobsTests
             Options.VibrationGraphSeverityDisplay = bands;
             Options.VibrationTableSeverityDisplay = cells;
             Options.CrestFactorPlusTableSeverityDisplay = cfCells;
+            Options.TemperatureGraphYScaleMode = temperatureScale;
+            Options.TemperatureUnit = temperatureUnit;
             CloseViews();
         }
     }

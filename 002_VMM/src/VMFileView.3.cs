@@ -550,7 +550,8 @@ namespace VMM
                     // For example, readings from 20 to 30 give a maximum of 30 * 1.2 = 36.
                     // (int)Log10(36) = 1, so numDigits is 2.
                     max = localMax * 1.2f;
-                    numDigits = Math.Abs( (int)Math.Log10( max ) ) + 1;
+                    if( max > 0 )
+                        numDigits = Math.Abs( (int)Math.Log10( max ) ) + 1;
                 }
 
                 // Rounding removes the small error that the float factor 1.2f adds. For example,

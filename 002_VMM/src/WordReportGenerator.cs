@@ -503,6 +503,7 @@ namespace VMM
                 float imageWidthInInches = ((float)imageLogo.Size.Width / g.DpiY);
                 // Example: 300 pixels at 96 dpi is 3.125 inches, or 225 points.
                 float imageWidthInPoints = POINTS_PER_INCH * imageWidthInInches;
+                g.Dispose();
 
                 // Determine user logo width based on number of lines used in the Service Provider Section
                 LinesUsedInSectionA += _reportDefinition.ServiceProvider.GetNumberOfLines();
@@ -603,6 +604,7 @@ namespace VMM
                 // Determine actual logo image width in points 
                 float imageWidthInInches = ((float)imageLogo.Size.Width / g.DpiY);
                 float imageWidthInPoints = POINTS_PER_INCH * imageWidthInInches;
+                g.Dispose();
 
                 // Determine user logo width based on number of lines used in the Client Section
                 LinesUsedInSectionB += _reportDefinition.ClientInformation.GetNumberOfLines();
@@ -968,6 +970,8 @@ namespace VMM
             // quarters, and each graph gets one. Example at 96 dpi: 96 / 72 × 520 / 4 = 173.33,
             // rounded to 173 pixels.
             int dGraphHeightInPixels = Convert.ToInt32(((float)g.DpiY / POINTS_PER_INCH) * dGraphHeight / 4f);
+            g.Dispose();
+            gImage.Dispose();
 
 
             // Each enabled graph gets its own row whose single cell spans four columns, matching
@@ -1241,7 +1245,7 @@ namespace VMM
                     sValue = tempValue.ToString("F1");
 
                     cell = AddCell(rowTemperature, itemColWidth, TableCellVerticalAlignment.Center);
-                    AddParagraph(cell, sValue, severityFont, ParagraphAlignment.Center);
+                    AddParagraph(cell, sValue, ParagraphAlignment.Center);
                 }               
             }
 
@@ -1530,9 +1534,17 @@ namespace VMM
 
 
             // Set page attributes
-            _referenceSection = _docReport.Sections.Add(tVibCat);
-            // The section ends at tVibCat. Its header and footer repeat the measurement pages'
-            // title, subtitle and page number, and its margins repeat the measurement margins.
+            if (tVibCat != null)
+            {
+                _referenceSection = _docReport.Sections.Add(tVibCat);
+            }
+            else
+            {
+                _referenceSection = _docReport.Sections.Add(pTitleA);
+            }
+            // The section ends at tVibCat, or at the appendix heading when no table was written. Its
+            // header and footer repeat the measurement pages' title, subtitle and page number, and
+            // its margins repeat the measurement margins.
             _referenceSection.Properties.PageSize = new System.Drawing.SizeF(pageWidth, pageHeight);
             _referenceSection.Properties.PageOrientation = PageOrientation.Portrait; 
             _referenceSection.Properties.PageMargins = new Padding(50, 10, 20, 10);

@@ -197,8 +197,8 @@ namespace Infragistics.Documents.Reports.RTF.Defs
 		public const string QL								= "ql";
 		public const string QR								= "qr";
 		public const string QD								= "qd";
-		public const string FI								= "li";
-		public const string LI								= "fi";
+		public const string FI								= "fi";
+		public const string LI								= "li";
 		public const string RI								= "ri";
 		/// <summary>
 		/// tx sets one tab stop position in twips, and is repeated for several stops.

@@ -53,7 +53,7 @@ namespace Infragistics.Documents.Reports.Utils
 			{
 				// F with the decimals count rounds to that many places, so 2.5 with 3 decimals
 				// gives "2.500".
-				result = value.ToString( "F" + decimals );
+				result = value.ToString( "F" + decimals, System.Globalization.CultureInfo.InvariantCulture );
 
                 // Trimming runs only when a '.' is present, so a whole result such as "120" from 0
                 // decimals keeps its zeros.

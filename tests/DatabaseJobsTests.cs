@@ -8,7 +8,7 @@ using VibrationMeter;
 using VMM;
 using Xunit;
 
-// Databases and routes, from the program's start (issue 10, jobs 1-2).
+// Databases and routes, from the program's start.
 public class DatabaseJobsTests
 {
     static T Find<T>(Form f, string name) where T : Control

@@ -1,4 +1,4 @@
-// Issue 9, jobs 1-5: new, open, save, close and edit the tree of data, setup and database files.
+// New, open, save, close and edit the tree of data, setup and database files.
 // Each test writes its files, drives the program's own ribbon handlers, menus and dialogs, and
 // closes its views again.
 using System;

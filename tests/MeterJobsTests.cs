@@ -9,7 +9,7 @@ using VibrationMeter;
 using VMM;
 using Xunit;
 
-// The meter from the program's start (issue 10, jobs 3-6): it comes and goes, routes and setups go
+// The meter from the program's start: it comes and goes, routes and setups go
 // onto it and its readings come into databases. The meter is a folder bind-mounted at a mount point
 // named by its label; each test mounts its own.
 public class MeterJobsTests

@@ -1,4 +1,4 @@
-// Issue 11, job 1: report definitions. The file view's combo; New, Edit, Copy and Delete through the
+// Report definitions. The file view's combo; New, Edit, Copy and Delete through the
 // view's tools, Program's methods and the editor's OK path; saved to ReportDefinitions.xml and
 // loaded back; the three defaults when there is none. Each test removes the definitions it adds
 // and closes its view.

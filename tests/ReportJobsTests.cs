@@ -10,7 +10,7 @@ using VibrationMeter;
 using VMM;
 using Xunit;
 
-// Issue 11, jobs 2 and 3: measurement reports and route check lists written as the program writes
+// Measurement reports and route check lists written as the program writes
 // them, read back from the file (text out of the PDF and XPS pages, the .txt, the .docx body).
 public class ReportJobsTests
 {

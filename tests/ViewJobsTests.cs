@@ -1,4 +1,4 @@
-// Issue 9, jobs 6-10: filter, group and sort; graphs and table of a selection; window layout;
+// Filter, group and sort; graphs and table of a selection; window layout;
 // options; the demo route data generator. Each test opens its data files through Program and
 // closes its views again.
 using System;

@@ -209,7 +209,7 @@ namespace VMM
             VMDatabase vmDatabase = null;
             VMFileView vmFileView = null;
 
-            // Dev11211 - if already open, bring to front
+            // If already open, bring to front
             if (databases.Contains(filePath))
             {
                 // A path that is already registered is not loaded again. Its window is found by
@@ -289,7 +289,7 @@ namespace VMM
                 }
             }
 
-            // Dev12883 (refuses to open route assigned measurement data files on Explorer)
+            // Refuses to open route assigned measurement data files on Explorer
             if (LicenseSettings.DatabaseEnabled)
             {
                 // When database features are licensed, only data files enter the import flow
@@ -334,7 +334,6 @@ namespace VMM
                                         // Refresh UX to updated vm database.
                                         // If adding off-route assets to assigned route, add to route .esu file.
 
-                                        // Dev12302
                                         if (databases.Contains(assignment.DatabaseInfo.FilePath))
                                         {
                                             // Any window already open on the target is closed
@@ -403,7 +402,6 @@ namespace VMM
                                     {
                                         case PromptToImportUnassignedData.ImportOption.ImportToExistingDatabase:
                                             {
-                                                // Dev12868
                                                 DatabaseInformationCollection databaseInformationCollection = DatabaseViewManager.ShowOpenDatabase(mdiMain, DatabaseViewManager.DatabaseRootFolder, "Select Target Database For Import", false);
                                                 // Only the first selected database is used. An empty
                                                 // selection leaves vmDatabase holding the meter
@@ -422,7 +420,7 @@ namespace VMM
                                                     }
                                                     else
                                                     {
-                                                        // Dev11211 - if already open, close it before import
+                                                        // If already open, close it before import
                                                         if (databases.Contains(databaseInformationCollection[0].FilePath))
                                                         {
                                                             vmFileView = GetDatabaseView(databaseInformationCollection[0].FilePath);
@@ -463,7 +461,7 @@ namespace VMM
                                                         return null;
                                                     }
                                                     else
-                                                    {                                                         // Dev12302
+                                                    {
                                                         if (databases.Contains(assignment.DatabaseInfo.FilePath))
                                                         {
                                                             vmFileView = GetDatabaseView(assignment.DatabaseInfo.FilePath);

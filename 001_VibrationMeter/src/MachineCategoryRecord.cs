@@ -127,8 +127,8 @@ namespace VibrationMeter
 
             _machineCategory = (VMMachineCategory)buffer[0];
 
-            byte fillerOne = buffer[1];
-            if (fillerOne != 0x00)
+            byte markerByte = buffer[1];
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new machine category record.");
 
@@ -136,27 +136,27 @@ namespace VibrationMeter
             // The machine count is stored at offset 2.
             _numberOfMachinesInCategory = BitConverter.ToInt16(buffer, 2);
             _remainingRecordsByteCount = BitConverter.ToInt32(buffer, 4);
-            fillerOne = buffer[8];
+            markerByte = buffer[8];
 
-            if (fillerOne != 0x0A)
+            if (markerByte != 0x0A)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[9];
+            markerByte = buffer[9];
 
-            if (fillerOne != 0x00)
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[10];
+            markerByte = buffer[10];
 
-            if (fillerOne != 0x00)
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[11];
+            markerByte = buffer[11];
 
-            if (fillerOne != 0x00)
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
@@ -167,33 +167,33 @@ namespace VibrationMeter
             _machineName = DataFile.CharsToString(System.Text.Encoding.ASCII.GetChars(buffer, 12, 16));
             _locationName = DataFile.CharsToString(System.Text.Encoding.ASCII.GetChars(buffer, 28, 16));
             _mainDatabaseRecordNumber = BitConverter.ToInt16(buffer, 44);
-            fillerOne = buffer[46];
+            markerByte = buffer[46];
 
-            if (fillerOne != 0x00)
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[47];
+            markerByte = buffer[47];
 
-            if (fillerOne != 0x00)
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[48];
+            markerByte = buffer[48];
 
-            if (fillerOne != 0x0A)
+            if (markerByte != 0x0A)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[49];
+            markerByte = buffer[49];
 
-            if (fillerOne != 0x00)
+            if (markerByte != 0x00)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new location record.");
             }
-            fillerOne = buffer[50];
+            markerByte = buffer[50];
 
-            if (fillerOne != 0x0A)
+            if (markerByte != 0x0A)
             {
                 exception = new ArgumentOutOfRangeException("This is not a new machine record.");
             }

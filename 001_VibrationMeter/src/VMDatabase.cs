@@ -77,24 +77,24 @@ namespace VibrationMeter
             FileStream fileStream = File.Create(GetLockFilePath(filePath));
             // Writes two "KEY = value" lines. GetLockFileParameters reads them back by position,
             // so the user line must stay first.
-            string lw = string.Format("USER = {0}\r\nMACHINE = {1}", Environment.UserName, Environment.MachineName);
-            Byte[] ln = Encoding.ASCII.GetBytes(lw);
-            fileStream.Write(ln, 0, ln.Count());
+            string lockText = string.Format("USER = {0}\r\nMACHINE = {1}", Environment.UserName, Environment.MachineName);
+            Byte[] lockBytes = Encoding.ASCII.GetBytes(lockText);
+            fileStream.Write(lockBytes, 0, lockBytes.Count());
             fileStream.Close();
         }
 
         public static void GetLockFileParameters(out string user, out string machine, string filePath)
         {
             StreamReader streamReader = File.OpenText(GetLockFilePath(filePath));
-            string lw = streamReader.ReadLine();
+            string line = streamReader.ReadLine();
             // Takes the text after the first "=" and trims it, so "USER = op1" gives "op1". A line
-            // with no "=" makes aq[1] throw IndexOutOfRangeException.
-            string[] aq = lw.Split(new string[] { "=" }, StringSplitOptions.None);
-            user = aq[1].Trim();
+            // with no "=" makes userParts[1] throw IndexOutOfRangeException.
+            string[] userParts = line.Split(new string[] { "=" }, StringSplitOptions.None);
+            user = userParts[1].Trim();
 
-            lw = streamReader.ReadLine();
-            string[] ar = lw.Split(new string[] { "=" }, StringSplitOptions.None);
-            machine = ar[1].Trim();
+            line = streamReader.ReadLine();
+            string[] machineParts = line.Split(new string[] { "=" }, StringSplitOptions.None);
+            machine = machineParts[1].Trim();
 
             streamReader.Close();
         }
@@ -126,8 +126,8 @@ namespace VibrationMeter
             string extension = Path.GetExtension(filePath).ToUpper();
             if (extension.Contains(".TXT") | extension.Contains(".EDB") | extension.Contains(".ESU"))
             {
-                DataFile ef = DataFile.CreateDataFile(filePath);
-                db = VMDatabase.Create(ef);
+                DataFile dataFile = DataFile.CreateDataFile(filePath);
+                db = VMDatabase.Create(dataFile);
                 // The lock is written only after a successful load. A parse failure throws before
                 // any lock file exists.
                 if (extension.Contains(".EDB")) { CreateLockFile(filePath); }
@@ -142,9 +142,7 @@ namespace VibrationMeter
 
         internal static VMDatabase Create(DataFile df)
         {   
-            DataFileHeader header = df.Header;
-            DataFileRecordCollection records = df.Records;
-            return VMDatabase.Create(df.FileName, header, records);
+            return VMDatabase.Create(df.FileName, df.Header, df.Records);
         }
 
         public static VMDatabase Create(SetupFile suf)
@@ -270,13 +268,13 @@ namespace VibrationMeter
                                         header.DeviceSerialNumber, fileName);
             foreach (VMMachine machine in machines)
             {
-                VMMachine msMachine = new VMMachine(machine.Description, machine.CategoryID, machine.RPM);
-                foreach (VMLocation msLoc in machine.Locations)
+                VMMachine setupMachine = new VMMachine(machine.Description, machine.CategoryID, machine.RPM);
+                foreach (VMLocation sourceLocation in machine.Locations)
                 {
-                    VMLocation location = new VMLocation(msLoc.Description, msLoc.CreationTimeStamp);
-                    msMachine.Locations.Add(location);
+                    VMLocation location = new VMLocation(sourceLocation.Description, sourceLocation.CreationTimeStamp);
+                    setupMachine.Locations.Add(location);
                 }
-                dbSetup.Machines.Add(msMachine);
+                dbSetup.Machines.Add(setupMachine);
             }
             return dbSetup;
         }
@@ -566,8 +564,7 @@ namespace VibrationMeter
                 // The units line joins the system-units string with the temperature unit's numeric
                 // value, separated by a comma.
                 message = OverallUnitSetting.GetSystemUnitsConfiguationString(header.OverallUnits);
-                string tmp = "${0},{1}\n";
-                message = string.Format(tmp, message, ((byte)header.TemperatureUnits).ToString());
+                message = string.Format("${0},{1}\n", message, ((byte)header.TemperatureUnits).ToString());
                 bytes = Encoding.ASCII.GetBytes(message);
                 fs.Write(bytes, 0, bytes.Length);
 

@@ -186,11 +186,11 @@ namespace VibrationMeter
                                                                                            (Path.GetFileName(drv.VolumeLabel) == "SNB_DEVDB")));
 
             // Find any device in the current device list that does not appear in the current full device list
-            IEnumerable<VMDevice.SelmetraDriveInfo> newSelmetraDrives = curSelmetraDrives.Where(fd => !allSelmetraDrives.Any(d => d.Name == fd.DeviceDriveInfo.Name));
+            IEnumerable<VMDevice.SelmetraDriveInfo> removedSelmetraDrives = curSelmetraDrives.Where(fd => !allSelmetraDrives.Any(d => d.Name == fd.DeviceDriveInfo.Name));
 
             // Copied to an array because the lazy query enumerates the tracked list, and removing
             // from a List while enumerating it throws InvalidOperationException.
-            VMDevice.SelmetraDriveInfo[] foundDrives = newSelmetraDrives.ToArray();
+            VMDevice.SelmetraDriveInfo[] foundDrives = removedSelmetraDrives.ToArray();
             foreach (VMDevice.SelmetraDriveInfo fdi in foundDrives)
             {
                 if (curSelmetraDrives.Contains(fdi))

@@ -82,8 +82,7 @@ namespace VMM
         internal static OpenDatabaseDialog GetOpenDatabaseDialog(string dbRootFolder, string dialogTitle, bool allowMultiSelect)
         {
             var dbInfos = GetDatabaseInformationItems(dbRootFolder);
-            var openDialog = new OpenDatabaseDialog(dbInfos, dialogTitle, allowMultiSelect);
-            return openDialog;
+            return new OpenDatabaseDialog(dbInfos, dialogTitle, allowMultiSelect);
         }
 
         internal static OpenDatabaseDialog GetOpenDatabaseDialog()

@@ -1410,7 +1410,7 @@ namespace VMM
                 cell.Alignment = new ContentAlignment(ReportAlignment.Left, ReportAlignment.Top);
                 cell.Borders = new Borders(new Pen(new Color(0, 0, 0)));
                 cell.Paddings = _cellPaddings;
-                cell.Height = new FixedHeight((float)vibAvailableHeight / 8);
+                cell.Height = new FixedHeight(vibAvailableHeight / 8);
                 text = cell.AddText();
                 text.Alignment = new ReportTextAlignment(ReportAlignment.Left, ReportAlignment.Top);
                 text.Style = _textStyleAnnotation;
@@ -1421,7 +1421,7 @@ namespace VMM
             {
                 ITableRow actionRow = table.AddRow();
                 cell = actionRow.AddCell();
-                cell.Height = new FixedHeight((float)vibAvailableHeight / 8);
+                cell.Height = new FixedHeight(vibAvailableHeight / 8);
                 cell.Alignment = new ContentAlignment(ReportAlignment.Left, ReportAlignment.Top);
                 cell.Borders = new Borders(new Pen(new Color(0, 0, 0)));
                 cell.Paddings = _cellPaddings;

@@ -38,8 +38,7 @@ namespace VMM
         /// </summary>
         public static string GetString(TableSortOrder settingEnumValue)
         {
-            var setting = Settings[settingEnumValue];
-            return setting.Description;
+            return Settings[settingEnumValue].Description;
         }
 
         private static void InitializeSettings()

@@ -452,7 +452,7 @@ namespace VMM
                 default:
                     if (VMDevice.IsFileLocatedOnCurrentSelmetraDrives(vmDataBase.FilePath) == true)
                     {
-                        rootNode = treeViewDatabase.Nodes.Add("Data File", "Data File", 0, 0);
+                        rootNode = treeViewDatabase.Nodes.Add("Data File", "Data File", EZF_DATABASE, EZF_DATABASE);
                     }
                     else
                     {
@@ -500,7 +500,7 @@ namespace VMM
                                     highestSeverity = machineSeverity;
                                 }
                             }
-                            int severityImageIndex = (int)highestSeverity.ID + 1;
+                            int severityImageIndex = (int)highestSeverity.ID + MACHINE_BLUE;
                             categoryNode.ImageIndex = severityImageIndex;
                             categoryNode.SelectedImageIndex = severityImageIndex;
                             treeViewDatabase.Nodes[0].Nodes.Add(categoryNode);
@@ -545,7 +545,7 @@ namespace VMM
         /// </summary>
         private TreeNode AddMachineSeverityLevelNode(SeverityLevelSetting machineSeveritySetting, TreeNode parentNode)
         {
-            int severityImageIndex = (int)machineSeveritySetting.ID + 1;
+            int severityImageIndex = (int)machineSeveritySetting.ID + MACHINE_BLUE;
             TreeNode severityNode = parentNode.Nodes.Add(
                 machineSeveritySetting.Description, machineSeveritySetting.Description,
                 severityImageIndex, severityImageIndex);
@@ -560,7 +560,7 @@ namespace VMM
         private void AddMachineNode(VMMachine machine, TreeNode parentNode)
         {
             SeverityLevel severityLevel = machine.GetCompositeSeverityLevel();
-            int severityImageIndex = (int)severityLevel + 1;
+            int severityImageIndex = (int)severityLevel + MACHINE_BLUE;
             TreeNode machineNode = parentNode.Nodes.Add(
                 machine.Description, machine.Description, severityImageIndex, severityImageIndex);
             machineNode.Tag = machine;
@@ -581,7 +581,7 @@ namespace VMM
         private void AddLocationNode(TreeNode machineNode, VMLocation location)
         {
             SeverityLevel severityLevel = location.GetCompositeSeverityLevel();
-            int severityImageIndex = (int)severityLevel + 8;
+            int severityImageIndex = (int)severityLevel + PIN_BLUE;
             TreeNode locationNode = machineNode.Nodes.Add(
                 location.Description, location.Description, severityImageIndex, severityImageIndex);
             locationNode.Tag = location;
@@ -741,12 +741,13 @@ namespace VMM
                         RefreshDataGraphs(null);
                         // Editing can change the description and the severity, so the machine's
                         // text and icon are refreshed. Its child nodes' icons are refreshed too,
-                        // using the same +1 and +8 offsets as AddMachineNode and AddLocationNode.
+                        // using the same MACHINE_BLUE and PIN_BLUE offsets as AddMachineNode and
+                        // AddLocationNode.
                         treeViewDatabase.SelectedNode.Text = machine.Description;
                         treeViewDatabase.SelectedNode.Name = machine.Description;
 
                         SeverityLevel severityLevel = machine.GetCompositeSeverityLevel();
-                        int severityImageIndex = (int)severityLevel + 1;
+                        int severityImageIndex = (int)severityLevel + MACHINE_BLUE;
                         treeViewDatabase.SelectedNode.ImageIndex = severityImageIndex;
                         treeViewDatabase.SelectedNode.SelectedImageIndex = severityImageIndex;
 
@@ -756,7 +757,7 @@ namespace VMM
                             // carrying a VMLocation in its Tag.
                             VMLocation location = (VMLocation)locationNode.Tag;
                             severityLevel = location.GetCompositeSeverityLevel();
-                            severityImageIndex = (int)severityLevel + 8;
+                            severityImageIndex = (int)severityLevel + PIN_BLUE;
                             locationNode.ImageIndex = severityImageIndex;
                             locationNode.SelectedImageIndex = severityImageIndex;
                         }

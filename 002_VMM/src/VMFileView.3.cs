@@ -317,8 +317,7 @@ namespace VMM
             minVal = minVal.Subtract( new TimeSpan( 1, 0, 0 ) );
             maxVal = maxVal.AddHours( 1.0 );
 
-            Range retRange = new Range( minVal, maxVal );
-            return retRange;
+            return new Range( minVal, maxVal );
         }
 
         /// <summary>

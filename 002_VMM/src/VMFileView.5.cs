@@ -350,10 +350,7 @@ namespace VMM
             // plotted points.
             graph.YAxes[0].Mode = AxisMode.Fixed;
 
-            // The cast requires the axis's major divisions to be ScaleLabeledDivisions; any other
-            // type throws InvalidCastException here.
-            ScaleLabeledDivisions div = (ScaleLabeledDivisions)graph.YAxes[0].MajorDivisions;
-            div.LabelFormat = new FormatString(FormatStringMode.Numeric, yAxisLabelFormat);
+            graph.YAxes[0].MajorDivisions.LabelFormat = new FormatString(FormatStringMode.Numeric, yAxisLabelFormat);
 
             graph.YAxes[0].Caption = yAxisUnits;
 

@@ -104,8 +104,7 @@ namespace VMM
         private const float MEAS_SECTION_MARGIN_BOTTOM = 10f;   // Bottom Margin in Points
         /// <summary>
         /// Used to size the measurement tables, the graphs and the route checklist: 612 - 50 - 20 =
-        /// 542 points wide. The measurement section's page margins repeat these values as literals,
-        /// so change both together.
+        /// 542 points wide, and for the measurement section's page margins.
         /// </summary>
         private const float MEAS_SECTION_MARGIN_LEFT = 50f;     // Left Margin in Points
         private const float MEAS_SECTION_MARGIN_RIGHT = 20f;    // Right Margin in Points
@@ -774,9 +773,8 @@ namespace VMM
                 _measurementsSection = _docReport.Sections.Add(_tableMeasurement);
                 _measurementsSection.Properties.PageSize = new System.Drawing.SizeF(pageWidth, pageHeight);
                 _measurementsSection.Properties.PageOrientation = PageOrientation.Portrait;
-                // These literals repeat the MEAS_SECTION_MARGIN_* values that the tables and
-                // graphs were sized against, so change both together.
-                _measurementsSection.Properties.PageMargins = new Padding(50, 10, 20, 10);
+                // The tables and graphs were sized against these same margins.
+                _measurementsSection.Properties.PageMargins = new Padding(MEAS_SECTION_MARGIN_LEFT, MEAS_SECTION_MARGIN_TOP, MEAS_SECTION_MARGIN_RIGHT, MEAS_SECTION_MARGIN_BOTTOM);
 
                 // Add Header                
                 Paragraph para = _measurementsSection.HeaderAllPages.ContentBlocks.AddParagraph();
@@ -955,7 +953,7 @@ namespace VMM
             float tGraphWidth = pageWidth - MEAS_SECTION_MARGIN_LEFT - MEAS_SECTION_MARGIN_RIGHT - _cellPadding.Left - _cellPadding.Right;
             // Points times pixels per point gives pixels. Example at 96 dpi: 536 × 96 / 72 =
             // 714.67, which Convert.ToInt32 rounds to 715 pixels.
-            int tGraphWidthInPixels = Convert.ToInt32(((float)g.DpiX / POINTS_PER_INCH) * tGraphWidth);
+            int tGraphWidthInPixels = Convert.ToInt32((g.DpiX / POINTS_PER_INCH) * tGraphWidth);
 
 
             // Calculate
@@ -969,7 +967,7 @@ namespace VMM
             // The usable height of 520 points (792 - 36 - 36 - 10 - 10 - 180) is split into
             // quarters, and each graph gets one. Example at 96 dpi: 96 / 72 × 520 / 4 = 173.33,
             // rounded to 173 pixels.
-            int dGraphHeightInPixels = Convert.ToInt32(((float)g.DpiY / POINTS_PER_INCH) * dGraphHeight / 4f);
+            int dGraphHeightInPixels = Convert.ToInt32((g.DpiY / POINTS_PER_INCH) * dGraphHeight / 4f);
             g.Dispose();
             gImage.Dispose();
 
@@ -1547,7 +1545,7 @@ namespace VMM
             // its margins repeat the measurement margins.
             _referenceSection.Properties.PageSize = new System.Drawing.SizeF(pageWidth, pageHeight);
             _referenceSection.Properties.PageOrientation = PageOrientation.Portrait; 
-            _referenceSection.Properties.PageMargins = new Padding(50, 10, 20, 10);
+            _referenceSection.Properties.PageMargins = new Padding(REF_SECTION_MARGIN_LEFT, REF_SECTION_MARGIN_TOP, REF_SECTION_MARGIN_RIGHT, REF_SECTION_MARGIN_BOTTOM);
 
 
             // Add Header                

@@ -403,14 +403,14 @@ namespace VMM
 			// DriveInfo.Name is the drive root, such as "E:\", so this yields "E:\MAIN_DB.TXT". On
 			// arrival the file opens only if it exists. On removal the close is requested for the
 			// same path whether or not that file was opened.
-			string text = Path.Combine(e.DeviceDriveInfo.Name, "MAIN_DB.TXT");
-			if (e.ConnectionEvent == DeviceConnectionEvent.Connected && File.Exists(text))
+			string mainDbFilePath = Path.Combine(e.DeviceDriveInfo.Name, "MAIN_DB.TXT");
+			if (e.ConnectionEvent == DeviceConnectionEvent.Connected && File.Exists(mainDbFilePath))
 			{
-				Program.OpenDataFile(text, FileType.DataFile);
+				Program.OpenDataFile(mainDbFilePath, FileType.DataFile);
 			}
 			if (e.ConnectionEvent == DeviceConnectionEvent.Disconnected)
 			{
-				Program.CloseDatabase(text);
+				Program.CloseDatabase(mainDbFilePath);
 			}
 			// The combo is rebuilt from scratch from the current drive list on every event, so its
 			// items always mirror that list.

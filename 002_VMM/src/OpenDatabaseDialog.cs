@@ -190,12 +190,12 @@ namespace VMM
             DatabaseInformation selectedDbInfo = (DatabaseInformation)this.listBoxDatabases.SelectedItem;
             if (selectedDbInfo != null && selectedDbInfo.IsLocked)
             {
-                string nextlockUser;
-                string nextlockMachine;
-                VMDatabase.GetLockFileParameters(out nextlockUser, out nextlockMachine, selectedDbInfo.FilePath);
+                string lockUser;
+                string lockMachine;
+                VMDatabase.GetLockFileParameters(out lockUser, out lockMachine, selectedDbInfo.FilePath);
 
-                this.labelLockUser.Text = String.Format("Locked by User: {0}", nextlockUser);
-                this.labelLockMachine.Text = String.Format("On Machine:  {0}", nextlockMachine);
+                this.labelLockUser.Text = String.Format("Locked by User: {0}", lockUser);
+                this.labelLockMachine.Text = String.Format("On Machine:  {0}", lockMachine);
             }
             else
             {

@@ -269,7 +269,7 @@ namespace VMM
         /// H1 heading only when it differs from this value. Consecutive locations of one machine
         /// therefore share a single top-level TOC entry.
         /// </summary>
-        private string _lastStringDescription = string.Empty;
+        private string _lastMachineDescription = string.Empty;
 
         #region route check list
 
@@ -654,17 +654,17 @@ namespace VMM
         private void CreateTitlePage()
         {
             ISectionPage page = _titleSection.AddPage();
-            // rightMargin is a text width, not a margin. On a 612-point-wide page with a 10-point
-            // right margin, the text starts at 153 and gets 612 - 153 - 10 = 449 points.
+            // On a 612-point-wide page with a 10-point right margin, the text starts at 153 and
+            // gets 612 - 153 - 10 = 449 points.
             float leftMargin = page.Width / 4.0F;
-            float rightMargin = page.Width - leftMargin - page.Margins.Right;
+            float textWidth = page.Width - leftMargin - page.Margins.Right;
             //
             // add title
             //
             IText text = page.AddText(leftMargin, 180.0F);
             text.Style = _reportTitleStyle;
             text.Alignment = TextAlignment.Left;
-            text.Width = new FixedWidth(rightMargin);
+            text.Width = new FixedWidth(textWidth);
             text.AddContent(_reportDefinition.Title);
             // The measured title height pushes the subtitle down, so a title that wraps to two
             // lines does not overlap it. The subtitle sits 18 points (the TOC heading size) below
@@ -676,7 +676,7 @@ namespace VMM
             text = page.AddText(leftMargin, 180.0f + titleSize.Height + TOC_HEADING_FONT_SIZE);
             text.Style = _reportSubTitleStyle;
             text.Alignment = TextAlignment.Left;
-            text.Width = new FixedWidth(rightMargin);
+            text.Width = new FixedWidth(textWidth);
             text.AddContent(_reportDefinition.SubTitle);
             //
             // Add service performer inforamtion
@@ -1083,10 +1083,10 @@ namespace VMM
             text.AddContent(machine.Description.Trim());
             // The comparison uses the untrimmed description. Only the first location in a run of
             // machines with the same description gets the H1 heading that becomes a TOC entry.
-            if (_lastStringDescription != machine.Description)
+            if (_lastMachineDescription != machine.Description)
             {
                 text.Heading = TextHeading.H1;
-                _lastStringDescription = machine.Description;
+                _lastMachineDescription = machine.Description;
             }
             text.Width = AutoWidth.Instance;
             // Category
@@ -1236,10 +1236,10 @@ namespace VMM
             // add header & measurement data cells
             //
             // Year
-            ITableRow dataRow = table.AddRow();
+            ITableRow yearRow = table.AddRow();
             // Each label row is created now and kept in a variable, because the loop below appends
             // one value cell per reading to each of these seven rows.
-            cell = dataRow.AddCell();
+            cell = yearRow.AddCell();
             cell.Width = new FixedWidth(nameColWidth);
             _cellPatternAnnotation.Apply(cell);
             text = cell.AddText();
@@ -1323,7 +1323,7 @@ namespace VMM
                 foreach (VMMeasurement meas in measurementList)
                 {
                     // Year
-                    cell = dataRow.AddCell();
+                    cell = yearRow.AddCell();
                     cell.Width = new FixedWidth(columnWidth);
                     _cellPatternValue.Apply(cell);
                     text = cell.AddText();
@@ -1698,29 +1698,29 @@ namespace VMM
         /// </summary>
         private TableCellPattern GetVibrationCellPattern(SeverityLevel severity)
         {
-            TableCellPattern routeCellPattern;
+            TableCellPattern cellPattern;
             switch (severity)
             {
                 case SeverityLevel.NoMeasurement:
-                    routeCellPattern = _cellPatternVibrationNoMeasurement;
+                    cellPattern = _cellPatternVibrationNoMeasurement;
                     break;
                 case SeverityLevel.Good:
-                    routeCellPattern = _cellPatternVibrationGood;
+                    cellPattern = _cellPatternVibrationGood;
                     break;
                 case SeverityLevel.Satisfactory:
-                    routeCellPattern = _cellPatternVibrationSatisfactory;
+                    cellPattern = _cellPatternVibrationSatisfactory;
                     break;
                 case SeverityLevel.Unsatisfactory:
-                    routeCellPattern = _cellPatternVibrationUnsatisfactory;
+                    cellPattern = _cellPatternVibrationUnsatisfactory;
                     break;
                 case SeverityLevel.Unacceptable:
-                    routeCellPattern = _cellPatternVibrationUnacceptable;
+                    cellPattern = _cellPatternVibrationUnacceptable;
                     break;
                 default:
-                    routeCellPattern = _cellPatternAnnotation;
+                    cellPattern = _cellPatternAnnotation;
                     break;
             }
-            return routeCellPattern;
+            return cellPattern;
         }
 
         /// <summary>
@@ -1729,29 +1729,29 @@ namespace VMM
         /// </summary>
         private Style GetVibrationTextStyle(SeverityLevel severity)
         {
-            Style routeTextStyle;
+            Style textStyle;
             switch (severity)
             {
                 case SeverityLevel.NoMeasurement:
-                    routeTextStyle = _textStyleVibrationNoMeasurement;
+                    textStyle = _textStyleVibrationNoMeasurement;
                     break;
                 case SeverityLevel.Good:
-                    routeTextStyle = _textStyleVibrationGood;
+                    textStyle = _textStyleVibrationGood;
                     break;
                 case SeverityLevel.Satisfactory:
-                    routeTextStyle = _textStyleVibrationSatisfactory;
+                    textStyle = _textStyleVibrationSatisfactory;
                     break;
                 case SeverityLevel.Unsatisfactory:
-                    routeTextStyle = _textStyleVibrationUnsatisfactory;
+                    textStyle = _textStyleVibrationUnsatisfactory;
                     break;
                 case SeverityLevel.Unacceptable:
-                    routeTextStyle = _textStyleVibrationUnacceptable;
+                    textStyle = _textStyleVibrationUnacceptable;
                     break;
                 default:
-                    routeTextStyle = _textStyleAnnotation;
+                    textStyle = _textStyleAnnotation;
                     break;
             }
-            return routeTextStyle;
+            return textStyle;
         }
         #endregion
 
@@ -1876,29 +1876,29 @@ namespace VMM
         /// </summary>
         private TableCellPattern GetCrestFactorCellPattern(SeverityLevel severity)
         {
-            TableCellPattern routeCellPattern;
+            TableCellPattern cellPattern;
             switch (severity)
             {
                 case SeverityLevel.NoMeasurement:
-                    routeCellPattern = _cellPatternCrestFactorNoMeasurement;
+                    cellPattern = _cellPatternCrestFactorNoMeasurement;
                     break;
                 case SeverityLevel.Good:
-                    routeCellPattern = _cellPatternCrestFactorGood;
+                    cellPattern = _cellPatternCrestFactorGood;
                     break;
                 case SeverityLevel.Satisfactory:
-                    routeCellPattern = _cellPatternCrestFactorSatisfactory;
+                    cellPattern = _cellPatternCrestFactorSatisfactory;
                     break;
                 case SeverityLevel.Unsatisfactory:
-                    routeCellPattern = _cellPatternCrestFactorUnsatisfactory;
+                    cellPattern = _cellPatternCrestFactorUnsatisfactory;
                     break;
                 case SeverityLevel.Unacceptable:
-                    routeCellPattern = _cellPatternCrestFactorUnacceptable;
+                    cellPattern = _cellPatternCrestFactorUnacceptable;
                     break;
                 default:
-                    routeCellPattern = _cellPatternAnnotation;
+                    cellPattern = _cellPatternAnnotation;
                     break;
             }
-            return routeCellPattern;
+            return cellPattern;
         }
 
         /// <summary>
@@ -1906,29 +1906,29 @@ namespace VMM
         /// </summary>
         private Style GetCrestFactorTextStyle(SeverityLevel severity)
         {
-            Style routeTextStyle;
+            Style textStyle;
             switch (severity)
             {
                 case SeverityLevel.NoMeasurement:
-                    routeTextStyle = _textStyleCrestFactorNoMeasurement;
+                    textStyle = _textStyleCrestFactorNoMeasurement;
                     break;
                 case SeverityLevel.Good:
-                    routeTextStyle = _textStyleCrestFactorGood;
+                    textStyle = _textStyleCrestFactorGood;
                     break;
                 case SeverityLevel.Satisfactory:
-                    routeTextStyle = _textStyleCrestFactorSatisfactory;
+                    textStyle = _textStyleCrestFactorSatisfactory;
                     break;
                 case SeverityLevel.Unsatisfactory:
-                    routeTextStyle = _textStyleCrestFactorUnsatisfactory;
+                    textStyle = _textStyleCrestFactorUnsatisfactory;
                     break;
                 case SeverityLevel.Unacceptable:
-                    routeTextStyle = _textStyleCrestFactorUnacceptable;
+                    textStyle = _textStyleCrestFactorUnacceptable;
                     break;
                 default:
-                    routeTextStyle = _textStyleAnnotation;
+                    textStyle = _textStyleAnnotation;
                     break;
             }
-            return routeTextStyle;
+            return textStyle;
         }
         #endregion
 

@@ -1442,16 +1442,16 @@ namespace VMM
         {
             // Set when any machine has no locations. It only decides whether the single warning
             // below is shown.
-            bool canSaveAsCSV = false;
+            bool hasMachineWithoutLocations = false;
             foreach (VMMachine vmMachine in vmDatabase.Machines)
             {
                 if (vmMachine.Locations.Count == 0)
                 {
-                    canSaveAsCSV = true;
+                    hasMachineWithoutLocations = true;
                 }
             }
 
-            if (canSaveAsCSV)
+            if (hasMachineWithoutLocations)
             {
                 // One message is shown however many machines are affected, before any change is
                 // made.

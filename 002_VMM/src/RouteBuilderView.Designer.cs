@@ -169,7 +169,7 @@ namespace VMM
             this.buttonRouteUnselectAll.TabIndex = 13;
             this.buttonRouteUnselectAll.Text = "< Unselect All";
             this.buttonRouteUnselectAll.UseVisualStyleBackColor = true;
-            this.buttonRouteUnselectAll.Click += new System.EventHandler(this.buttonRoute_Click);
+            this.buttonRouteUnselectAll.Click += new System.EventHandler(this.buttonRouteUnselectAll_Click);
             // 
             // buttonFilterDatabase
             // 

@@ -198,7 +198,7 @@ namespace VMM
             }
         }
 
-        private void buttonRoute_Click(object sender, EventArgs e)
+        private void buttonRouteUnselectAll_Click(object sender, EventArgs e)
         {
             for (int i = 0; i < listBoxRoute.Items.Count; i++)
             {

@@ -61,31 +61,31 @@ namespace VMM
         /// </summary>
         internal static string ShowRouteBuilder(Form owner, DatabaseInformation dbInfo)
         {
-            string result = string.Empty;
-            VMDatabase meter = VMDatabase.Create(dbInfo.FilePath);
+            string routeName = string.Empty;
+            VMDatabase database = VMDatabase.Create(dbInfo.FilePath);
             // The empty route takes the source database's device settings, so a meter loaded with
             // it keeps the same formats, units, battery type, emissivity and serial number as the
             // database.
             VMDatabase newRoute = VMDatabase.Create();
-            newRoute.TimeFormat = meter.TimeFormat;
-            newRoute.DateFormat = meter.DateFormat;
-            newRoute.BackLightTimeout = meter.BackLightTimeout;
-            newRoute.Language = meter.Language;
-            newRoute.OverallUnits = meter.OverallUnits;
-            newRoute.TemperatureUnits = meter.TemperatureUnits;
-            newRoute.BatteryType = meter.BatteryType;
-            newRoute.MaterialEmissivity = meter.MaterialEmissivity;
-            newRoute.DeviceSerialNumber = meter.DeviceSerialNumber;
+            newRoute.TimeFormat = database.TimeFormat;
+            newRoute.DateFormat = database.DateFormat;
+            newRoute.BackLightTimeout = database.BackLightTimeout;
+            newRoute.Language = database.Language;
+            newRoute.OverallUnits = database.OverallUnits;
+            newRoute.TemperatureUnits = database.TemperatureUnits;
+            newRoute.BatteryType = database.BatteryType;
+            newRoute.MaterialEmissivity = database.MaterialEmissivity;
+            newRoute.DeviceSerialNumber = database.DeviceSerialNumber;
 
-            RouteBuilderView rbv = new RouteBuilderView(meter, newRoute);
-            DialogResult result1 = rbv.ShowDialog(owner);
-            if (result1 == DialogResult.OK)
+            RouteBuilderView rbv = new RouteBuilderView(database, newRoute);
+            DialogResult dialogResult = rbv.ShowDialog(owner);
+            if (dialogResult == DialogResult.OK)
             {
                 RouteNameView rnv = new RouteNameView();
-                result1 = rnv.ShowDialog(owner);
-                if (result1 == DialogResult.OK)
+                dialogResult = rnv.ShowDialog(owner);
+                if (dialogResult == DialogResult.OK)
                 {
-                    result = rnv.RouteName;
+                    routeName = rnv.RouteName;
                     string folder = dbInfo.RouteFolder;
 
                     // The Routes folder is created on first save, so a database with no routes yet
@@ -93,11 +93,11 @@ namespace VMM
                     if (!Directory.Exists(folder))
                         Directory.CreateDirectory(folder);
 
-                    string filePath = string.Format("{0}//{1}.ESU", folder, result);
+                    string filePath = string.Format("{0}//{1}.ESU", folder, routeName);
                     newRoute.SaveDataFile(filePath, false);
                 }
             }
-            return result;
+            return routeName;
         }
 
         /// <summary>
@@ -124,10 +124,10 @@ namespace VMM
         {
             string filePath = string.Format(@"{0}\{1}.ESU", dbInfo.RouteFolder, routeName);
 
-            VMDatabase meter = VMDatabase.Create(dbInfo.FilePath);
+            VMDatabase database = VMDatabase.Create(dbInfo.FilePath);
             VMDatabase newRoute = VMDatabase.Create(filePath);
 
-            RouteBuilderView rbv = new RouteBuilderView(meter, newRoute);
+            RouteBuilderView rbv = new RouteBuilderView(database, newRoute);
             DialogResult result = rbv.ShowDialog(owner);
             if (result == DialogResult.OK)
             {

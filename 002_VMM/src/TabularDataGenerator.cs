@@ -86,8 +86,8 @@ namespace VMM
             DataColumn dataColumn = new DataColumn(sVibrationLabel, typeof(Double));
             dataTable.Columns.Add(dataColumn);
 
-            sVibrationLabel = string.Format("{0}", "Crest Factor + (CF+)");
-            dataColumn = new DataColumn(sVibrationLabel, typeof(Double));
+            String sCrestFactorPlusLabel = string.Format("{0}", "Crest Factor + (CF+)");
+            dataColumn = new DataColumn(sCrestFactorPlusLabel, typeof(Double));
             dataTable.Columns.Add(dataColumn);
 
             // allow change of column names for temperature units.

@@ -13,8 +13,8 @@ namespace VMM {
             if ((treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMMachine)) {
                 machine = ((VibrationMeter.VMMachine)(treeViewDatabase.SelectedNode.Tag));
                 string str = string.Format("Are you sure you wish to delete Machine: {0}?", machine.Description);
-                DialogResult drsult = MessageBox.Show(str, "Selmetra 805 Explorer", MessageBoxButtons.OKCancel);
-                if ((drsult == DialogResult.OK)) {
+                DialogResult result = MessageBox.Show(str, "Selmetra 805 Explorer", MessageBoxButtons.OKCancel);
+                if ((result == DialogResult.OK)) {
                     vmDataBase.Machines.Remove(machine);
                 }
             }
@@ -23,8 +23,8 @@ namespace VMM {
                     location = ((VibrationMeter.VMLocation)(treeViewDatabase.SelectedNode.Tag));
                     machine = ((VibrationMeter.VMMachine)(treeViewDatabase.SelectedNode.Parent.Tag));
                     string str = string.Format("Are you sure you wish to delete Location: {0}.{1}?", machine.Description, location.Description);
-                    DialogResult drsult = MessageBox.Show(str, "Selmetra 805 Explorer", MessageBoxButtons.OKCancel);
-                    if ((drsult == DialogResult.OK)) {
+                    DialogResult result = MessageBox.Show(str, "Selmetra 805 Explorer", MessageBoxButtons.OKCancel);
+                    if ((result == DialogResult.OK)) {
                         machine.Locations.Remove(location);
                     }
                 }

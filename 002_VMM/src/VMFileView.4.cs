@@ -596,9 +596,9 @@ namespace VMM
         /// </summary>
         private void splitContainer1_Panel2_ClientSizeChanged(object sender, EventArgs e)
         {
-            var ClientSize = splitContainer1.Panel2.ClientSize;
-            int horizPos = (ClientSize.Width  - labelViewDisabled.Width ) / 2;
-            int vertPos= (ClientSize.Height - labelViewDisabled.Height) / 2;
+            var panelSize = splitContainer1.Panel2.ClientSize;
+            int horizPos = (panelSize.Width  - labelViewDisabled.Width ) / 2;
+            int vertPos= (panelSize.Height - labelViewDisabled.Height) / 2;
             labelViewDisabled.Location = new System.Drawing.Point(horizPos,vertPos);
         }
 
@@ -691,13 +691,13 @@ namespace VMM
                                 maxValueCount = j;
 
                             UpdatePlotData(scatterGraphCrestFactorPlus, "0.0", x, y, "CF+");
-                            string aType = "°C";
+                            string temperatureUnits = "°C";
                             j = locn.GetTemperatureData(ref x, ref y);  //returns temperature degrees C
                             if (j > maxValueCount)
                                 maxValueCount = j;
                             if (Options.TemperatureUnit == VMTemperatureUnit.Fahrenheit)  //option is degrees Fahrenheit
                             {
-                                aType = "°F";
+                                temperatureUnits = "°F";
                                 // Only the first j values are converted, since the getter reports
                                 // that many points. Example: 25 °C becomes 25 × 9 / 5 + 32 = 77
                                 // °F. y holds doubles, so the division isn't truncated.
@@ -706,7 +706,7 @@ namespace VMM
                                     y[i] = y[i] * 9 / 5 + 32;
                                 }
                             }
-                            UpdatePlotData(scatterGraphTemperature, "0", x, y, aType);
+                            UpdatePlotData(scatterGraphTemperature, "0", x, y, temperatureUnits);
                         }
                     }
                     break;
@@ -728,19 +728,19 @@ namespace VMM
                                 maxValueCount = j;
 
                             UpdatePlotData(scatterGraphCrestFactorPlus, "0.0", x, y, "CF+");
-                            string aType = "°C";
+                            string temperatureUnits = "°C";
                             j = locn.GetTemperatureData(ref x, ref y, lastNMeasurements);  //returns temperature degrees C
                             if (j > maxValueCount)
                                 maxValueCount = j;
                             if (Options.TemperatureUnit == VMTemperatureUnit.Fahrenheit)  //option is degrees Fahrenheit
                             {
-                                aType = "°F";
+                                temperatureUnits = "°F";
                                 for (int i = 0; i < j; i++) //make the conversion from degrees C to degrees F
                                 {
                                     y[i] = y[i] * 9 / 5 + 32;
                                 }
                             }
-                            UpdatePlotData(scatterGraphTemperature, "0", x, y, aType);
+                            UpdatePlotData(scatterGraphTemperature, "0", x, y, temperatureUnits);
                         }
                     }
                     break;
@@ -762,19 +762,19 @@ namespace VMM
                                 maxValueCount = j;
 
                             UpdatePlotData(scatterGraphCrestFactorPlus, "0.0", x, y, "CF+");
-                            string aType = "°C";
+                            string temperatureUnits = "°C";
                             j = locn.GetTemperatureData(ref x, ref y, DateTime.Now.Subtract(timeSpan), DateTime.Now);  //returns temperature degrees C
                             if (j > maxValueCount)
                                 maxValueCount = j;
                             if (Options.TemperatureUnit == VMTemperatureUnit.Fahrenheit)  //option is degrees Fahrenheit
                             {
-                                aType = "°F";
+                                temperatureUnits = "°F";
                                 for (int i = 0; i < j; i++) //make the conversion from degrees C to degrees F
                                 {
                                     y[i] = y[i] * 9 / 5 + 32;
                                 }
                             }
-                            UpdatePlotData(scatterGraphTemperature, "0", x, y, aType);
+                            UpdatePlotData(scatterGraphTemperature, "0", x, y, temperatureUnits);
                         }
                     }
                     break;

@@ -1446,10 +1446,10 @@ namespace VMM
             AddTextLine(pTitleA, "Appendix A: Severity Criteria", _fontSectionTitle);
 
             // Create paragraph
-            Table tVibCat = null;
+            Table lastAppendixTable = null;
 
-            // tVibCat is overwritten by each table built below, so it ends holding the last one,
-            // which marks the end of the section.
+            // lastAppendixTable is overwritten by each table built below, so it ends holding the
+            // last one, which marks the end of the section.
             if (_reportDefinition.IncludeSeverityActionTable == true)
             {
                 // Create paragraph
@@ -1460,7 +1460,7 @@ namespace VMM
                 // Add Title
                 AddTextLine(pTitleB, string.Empty, _fontSectionTitle);
 
-                tVibCat = CreateSeverityReferenceTable(colWidthLabel, colWidthValue, tableWidth);
+                lastAppendixTable = CreateSeverityReferenceTable(colWidthLabel, colWidthValue, tableWidth);
             }
 
 
@@ -1487,7 +1487,7 @@ namespace VMM
 
                 tableWidth = colWidthLabel + colWidthValue;
 
-                tVibCat = CreateCrestFactorSeverityReferenceTable(rowHeight, colWidthLabel, colWidthValue, tableWidth);
+                lastAppendixTable = CreateCrestFactorSeverityReferenceTable(rowHeight, colWidthLabel, colWidthValue, tableWidth);
             }         
 
             //
@@ -1525,24 +1525,24 @@ namespace VMM
 
                         tableWidth = colWidthLabel + colWidthValue;
 
-                        tVibCat = InsertVibrationSeverityTable(machCat.ID, rowHeight, colWidthLabel, colWidthValue, tableWidth);
+                        lastAppendixTable = InsertVibrationSeverityTable(machCat.ID, rowHeight, colWidthLabel, colWidthValue, tableWidth);
                     }
                 }
             }
 
 
             // Set page attributes
-            if (tVibCat != null)
+            if (lastAppendixTable != null)
             {
-                _referenceSection = _docReport.Sections.Add(tVibCat);
+                _referenceSection = _docReport.Sections.Add(lastAppendixTable);
             }
             else
             {
                 _referenceSection = _docReport.Sections.Add(pTitleA);
             }
-            // The section ends at tVibCat, or at the appendix heading when no table was written. Its
-            // header and footer repeat the measurement pages' title, subtitle and page number, and
-            // its margins repeat the measurement margins.
+            // The section ends at lastAppendixTable, or at the appendix heading when no table was
+            // written. Its header and footer repeat the measurement pages' title, subtitle and page
+            // number, and its margins repeat the measurement margins.
             _referenceSection.Properties.PageSize = new System.Drawing.SizeF(pageWidth, pageHeight);
             _referenceSection.Properties.PageOrientation = PageOrientation.Portrait; 
             _referenceSection.Properties.PageMargins = new Padding(REF_SECTION_MARGIN_LEFT, REF_SECTION_MARGIN_TOP, REF_SECTION_MARGIN_RIGHT, REF_SECTION_MARGIN_BOTTOM);

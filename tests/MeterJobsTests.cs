@@ -94,8 +94,8 @@ public class MeterJobsTests
 
     static string[] Content(string path)
     {
-        return VMDatabase.Create(path).Machines.Cast<VMMachine>()
-            .SelectMany(m => m.Locations.Cast<VMLocation>().Select(l => string.Format("{0}/{1}:{2}", m.Description, l.Description, l.Measurements.Count)))
+        return VMDatabase.Create(path).Machines
+            .SelectMany(m => m.Locations.Select(l => string.Format("{0}/{1}:{2}", m.Description, l.Description, l.Measurements.Count)))
             .OrderBy(s => s).ToArray();
     }
 
@@ -185,7 +185,7 @@ public class MeterJobsTests
                     View(meter.File("MAIN_DB.TXT")).Close();
                 });
                 ClickTool("OpenDevice");
-                Assert.Equal(new[] { "Comp9", "Pump1" }, App.Do(() => View(meter.File("MAIN_DB.TXT")).Database.Machines.Cast<VMMachine>().Select(m => m.Description).OrderBy(s => s).ToArray()));
+                Assert.Equal(new[] { "Comp9", "Pump1" }, App.Do(() => View(meter.File("MAIN_DB.TXT")).Database.Machines.Select(m => m.Description).OrderBy(s => s).ToArray()));
 
                 meter.Dispose();
                 Assert.Null(View(meter.File("MAIN_DB.TXT")));

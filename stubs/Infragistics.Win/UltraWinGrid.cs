@@ -184,11 +184,11 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return;
             }
-            UltraGridBand leaf = DisplayLayout.Bands.Cast<UltraGridBand>().OrderBy(b => b.Depth).Last();
-            int columnCount = DisplayLayout.Bands.Cast<UltraGridBand>().Max(b => b.Columns.Count);
+            UltraGridBand leaf = DisplayLayout.Bands.OrderBy(b => b.Depth).Last();
+            int columnCount = DisplayLayout.Bands.Max(b => b.Columns.Count);
             for (int index = 0; index < columnCount; index++)
             {
-                UltraGridBand named = leaf.Columns.Count > index ? leaf : DisplayLayout.Bands.Cast<UltraGridBand>().First(b => b.Columns.Count > index);
+                UltraGridBand named = leaf.Columns.Count > index ? leaf : DisplayLayout.Bands.First(b => b.Columns.Count > index);
                 UltraGridColumn column = named.Columns[index];
                 DataGridViewTextBoxColumn viewColumn = new DataGridViewTextBoxColumn();
                 viewColumn.HeaderText = column.Key;
@@ -307,7 +307,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return;
             }
-            UltraGridBand leaf = DisplayLayout.Bands.Cast<UltraGridBand>().OrderBy(b => b.Depth).Last();
+            UltraGridBand leaf = DisplayLayout.Bands.OrderBy(b => b.Depth).Last();
             if (e.ColumnIndex < leaf.Columns.Count)
             {
                 UltraGridColumn column = leaf.Columns[e.ColumnIndex];

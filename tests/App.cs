@@ -37,6 +37,9 @@ public static class App
     /// (which, refused, always ends with the licence dialog).</summary>
     public static void Start()
     {
+        // Garbage from the last test is finalized while the program's thread waits, so a Font's
+        // finalizer does not free GDI+ state while the program draws.
+        if (ui != null) Do(() => { GC.Collect(); GC.WaitForPendingFinalizers(); });
         lock (gate)
         {
             if (ui != null) return;

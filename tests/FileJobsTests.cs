@@ -292,6 +292,13 @@ public class FileJobsTests
             App.Do(() => data.Close());
             Assert.Contains("Do you wish to save changes to: Files Close.txt?", App.Messages);
             Assert.Contains(data, App.Do(() => Program.MdiMain.MdiChildren));
+            // Eject, cancelled at its save prompt, leaves the next close asking again.
+            Reply("save changes", DialogResult.Cancel);
+            App.Do(() => data.Eject());
+            Reply("save changes", DialogResult.Cancel);
+            App.Do(() => data.Close());
+            Assert.Equal(3, App.Messages.Count(m => m == "Do you wish to save changes to: Files Close.txt?"));
+            Assert.Contains(data, App.Do(() => Program.MdiMain.MdiChildren));
             Reply("save changes", DialogResult.Yes);
             App.Do(() => data.Close());
             Assert.DoesNotContain(data, App.Do(() => Program.MdiMain.MdiChildren));

@@ -700,6 +700,7 @@ namespace VMM
         /// <summary>
         /// The drive root is recorded before the prompt. Yes saves and No discards; either way,
         /// Close then raises FormClosing, which takes the eject branch without asking again.
+        /// Cancel forgets the drive root, so a later close asks as usual.
         /// </summary>
         public void Eject()
         {
@@ -716,6 +717,7 @@ namespace VMM
                         Program.SaveDatabase(vmDataBase,_sourceFileType);                        
                         break;
                     case DialogResult.Cancel:                        
+                        _ejectDrive = string.Empty;
                         return;
                 }
             }

@@ -35,7 +35,8 @@ namespace VMM {
             if ((treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMMachine)) {
                 VibrationMeter.VMMachine machine = ((VibrationMeter.VMMachine)(treeViewDatabase.SelectedNode.Tag));
                 // Under Mono the clipboard keeps a plain object only when it comes in a DataObject.
-                Clipboard.SetDataObject(new DataObject(machine));
+                // Copied, the clipboard holds the machine serialized, so each paste is a new copy.
+                Clipboard.SetDataObject(new DataObject(machine), true);
             }
         }
 
@@ -43,7 +44,7 @@ namespace VMM {
             if ((treeViewDatabase.SelectedNode.Tag is VibrationMeter.VMMachine)) {
                 VibrationMeter.VMMachine machine = ((VibrationMeter.VMMachine)(treeViewDatabase.SelectedNode.Tag));
                 vmDataBase.Machines.Remove(machine);
-                Clipboard.SetDataObject(new DataObject(machine));
+                Clipboard.SetDataObject(new DataObject(machine), true);
             }
         }
 

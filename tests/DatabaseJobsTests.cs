@@ -189,10 +189,16 @@ public class DatabaseJobsTests
                     Find<Button>(f, "buttonImportAsDatabase").PerformClick();
                     afterAdding = names();
                     list.SelectedItem = list.Items.Cast<DatabaseInformation>().First(d => d.FileName == "Jobs Manager New.EDB");
+                    // A report kept in the database's folder goes with it.
+                    Directory.CreateDirectory(((DatabaseInformation)list.SelectedItem).ReportFolder);
+                    File.WriteAllText(Path.Combine(((DatabaseInformation)list.SelectedItem).ReportFolder, "Report.txt"), "report");
                     App.Reply(DialogResult.OK);
-                    Find<Button>(f, "buttonDeleteDatabase").PerformClick();
-                    afterDeleting = names();
-                    Find<Button>(f, "buttonClose").PerformClick();
+                    try { Find<Button>(f, "buttonDeleteDatabase").PerformClick(); }
+                    finally
+                    {
+                        afterDeleting = names();
+                        Find<Button>(f, "buttonClose").PerformClick();
+                    }
                 }));
                 return true;
             });

@@ -226,8 +226,9 @@ namespace VMM
         internal static void DeleteDatabase(DatabaseInformation dbInfo)
         {
             // Routes are removed first through RouteManager. Directory.Delete without the
-            // recursive flag throws on a non-empty folder, so each folder's contents must be gone
-            // before the folder itself is deleted.
+            // recursive flag throws on a non-empty folder, so the Routes folder's contents must be
+            // gone before it is deleted. The database's folder goes with whatever else it holds,
+            // such as its Report folder.
             foreach (string routeName in dbInfo.Routes)
             {
                 RouteManager.DeleteRoute(dbInfo, routeName);
@@ -246,7 +247,7 @@ namespace VMM
 
             if (Directory.Exists(dbInfo.DatabaseFolder))
             {
-                Directory.Delete(dbInfo.DatabaseFolder);
+                Directory.Delete(dbInfo.DatabaseFolder, true);
             }
             // Called last, after the database's routes, files and folders have been removed.
             RouteManager.CleanAssignments();

@@ -398,15 +398,16 @@ namespace VMM
         }
         
         /// <summary>
-        /// The location node is found by walking Description keys from the root through the machine
-        /// to the location. After an add, the first new measurement is selected by a key built from
-        /// its long date and long time.
+        /// The sender is the location whose reading list changed, and its node is the one under its
+        /// Description key that carries it, wherever grouping put its machine. A location whose
+        /// machine the filter hides has no node to update. After an add, the first new measurement
+        /// is selected by a key built from its long date and long time.
         /// </summary>
         private void locationMeasurement_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            VMMachine machine = (VMMachine)sender;
             VMLocation location = (VMLocation)sender;
-            TreeNode locationNode = treeViewDatabase.Nodes[0].Nodes[machine.Description].Nodes[location.Description];
+            TreeNode locationNode = treeViewDatabase.Nodes.Find(location.Description, true).FirstOrDefault(n => n.Tag == location);
+            if (locationNode == null) return;
             VMMeasurement measurement;
             string nodeName;
             switch (e.Action)

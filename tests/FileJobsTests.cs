@@ -210,6 +210,13 @@ public class FileJobsTests
             Assert.Equal(new[] { "Fan 2", "Pump 1" }, Children(data));
             Assert.Equal(new[] { "Motor DE", "Pump NDE" }, Children(data, "Pump 1"));
             Assert.Equal(new[] { "02/01/2024", "02/02/2024", "02/03/2024" }, Children(data, "Pump 1", "Motor DE"));
+            // A reading added to a shown location gets its node, selected; removed, that node goes.
+            VMLocation motor = data.Database.Machines["Pump 1"].Locations["Motor DE"];
+            VMMeasurement later = new VMMeasurement(0.5f, 0.3f, 0.0005f, 0.0001f, 2f, 0.2f, 0.1f, 25f, 1f, new DateTime(2024, 2, 3, 15, 0, 0));
+            App.Do(() => motor.AddMeasurement(later));
+            Assert.Same(later, App.Do(() => Tree(data).SelectedNode.Tag));
+            App.Do(() => motor.Measurements.Remove(later));
+            Assert.Equal(motor.Measurements, App.Do(() => Node(data, "Pump 1", "Motor DE").Nodes.Cast<TreeNode>().Select(n => n.Tag)));
             Assert.Equal(FileType.DataFile, csv.SourceFileType);
             Assert.Equal(new[] { "Motor DE", "Pump NDE" }, Children(csv, "Pump 1"));
             Assert.Empty(Children(csv, "Pump 1", "Motor DE"));

@@ -600,14 +600,14 @@ namespace VMM
         }
 
         /// <summary>
-        /// The node is keyed and labelled by the short date only, so all measurements from the same
-        /// day share one key, and a lookup by that key returns the first of them. DATE_TIME is used
-        /// as the image index.
+        /// The node is labelled by the short date only, and keyed by the long date plus long time,
+        /// the key that the selection after an add and RemoveMeasurementNode look up. DATE_TIME is
+        /// used as the image index.
         /// </summary>
         private static void AddMeasurementNode(TreeNode locationNode, VMMeasurement measurement)
         {
             TreeNode measurementNode = locationNode.Nodes.Add(
-                measurement.TimeStamp.ToShortDateString(),
+                string.Format("{0} {1}", measurement.TimeStamp.ToLongDateString(), measurement.TimeStamp.ToLongTimeString()),
                 measurement.TimeStamp.ToShortDateString(),
                 DATE_TIME, DATE_TIME);
             measurementNode.Tag = measurement;

@@ -305,6 +305,12 @@ public class MeterJobsTests
                 Assert.Contains("$Press7,Gear,", csv);
                 Assert.DoesNotContain("Pump1", csv);
                 Assert.Contains("Upload Complete!", App.Messages);
+
+                // The step-by-step dialog sends the setup, then moves on when the meter goes away.
+                UploadSetupsView steps = App.Do(() => new UploadSetupsView(VMDevice.curSelmetraDrives.Single(), setup));
+                App.Do(() => { steps.Show(); Find<Button>(steps, "buttonCommand").PerformClick(); });
+                meter.Dispose();
+                Assert.Equal("3", App.Do(() => { string step = Find<Label>(steps, "labelStepNumber").Text; steps.Dispose(); return step; }));
             }
             Assert.Empty(App.Errors);
         }

@@ -220,9 +220,10 @@ namespace VMM
 
         void OnDeviceConnectionChanged(object sender, DeviceConnectionEventArgs e)
         {
-            // Advances only on a connection event at step 1. On a 32-bit system Next is disabled
-            // at that step and Eject does not advance, so this event is the forward path there.
-            if (e.ConnectionEvent == DeviceConnectionEvent.Connected && _step == STEP_DISCONNECT_USB)
+            // Advances only on a disconnection event at step 1, when the ejected device goes away.
+            // On a 32-bit system Next is disabled at that step and Eject does not advance, so this
+            // event is the forward path there.
+            if (e.ConnectionEvent == DeviceConnectionEvent.Disconnected && _step == STEP_DISCONNECT_USB)
                 Next();
         }
 

@@ -61,6 +61,14 @@ public static class App
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
+            // The runner unloads the test domain at the end, aborting the threads still in it, and
+            // Mono's abort does not always stop a thread in a message loop: the program's thread
+            // leaves its loop first.
+            AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+            {
+                Program.MdiMain.Invoke(new Action(Application.ExitThread));
+                ui.Join(10000);
+            };
         }
         WaitFor(() => Program.MdiMain != null && Program.MdiMain.IsHandleCreated && Program.ReportDefinitions != null
                       && Do(() => Program.MdiMain.Visible && Application.OpenForms.Count == 1 && Modals.Contains("LicenseAndSupport")));
